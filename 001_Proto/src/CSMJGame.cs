@@ -264,7 +264,19 @@ namespace Proto {
           XIAOQIDUI = 11,
         
             [global::ProtoBuf.ProtoEnum(Name=@"LONGQIDI", Value=12)]
-          LONGQIDI = 12
+          LONGQIDI = 12,
+          eHuType_Pingre = 1,
+          eHuType_DaDuiza = 2,
+          eHuType_7Dui = 3,
+          eHuType_7DuiLong2 = 4,
+          eHuType_7DuiLong3 = 5,
+          eHuType_7DuiLong4 = 6,
+          eHuType_7DuiLongSX7 = 7,
+          eHuType_Qin1Se = 8,
+          eHuType_13DaiYao = 9,
+          eHuType_KaiGang = 10,
+          eHuType_TianHu = 11,
+          eHuType_DigHu = 12
       }
   
       /// <summary>

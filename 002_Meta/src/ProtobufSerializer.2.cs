@@ -11,7 +11,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 	/// </summary>
 	private static void Write(Proto.CSMJGame.eCSMJHuType instanceType,ProtoBuf.ProtoWriter dest)
 	{
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 		switch (instanceType)
 		{
 			case Proto.CSMJGame.eCSMJHuType.eHuType_Pingre:
@@ -114,7 +114,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 			// so zero and absent cannot be told apart on the wire.
 			if (value!=default(System.Int32))
 			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(value,dest);
 			}
 		}
@@ -122,7 +122,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 			var value = instance.peoplecount;
 			if (value!=default(System.Int32))
 			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(value,dest);
 			}
 		}
@@ -133,7 +133,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 			{
 				// Field numbers jump from 2 to 6 and from 7 to 10; the skipped numbers must not be
 				// reused for other meanings, as an older or newer peer would misread them.
-				ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteBoolean(value,dest);
 			}
 		}
@@ -141,7 +141,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 			var value = instance.zaniaocount;
 			if (value!=default(System.Int32))
 			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(value,dest);
 			}
 		}
@@ -149,7 +149,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 			var value = instance.yizhihua;
 			if (value!=default(System.Boolean))
 			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteBoolean(value,dest);
 			}
 		}
@@ -157,7 +157,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 			var value = instance.suanfentype;
 			if (value!=default(System.Int32))
 			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(value,dest);
 			}
 		}
@@ -165,7 +165,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 			var value = instance.fengdingzhi;
 			if (value!=default(System.Int32))
 			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(value,dest);
 			}
 		}
@@ -265,7 +265,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 	/// </summary>
 	private static void Write(Proto.dicCode instanceType,ProtoBuf.ProtoWriter dest)
 	{
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 		switch (instanceType)
 		{
 			case Proto.dicCode.broad_msg:
@@ -305,7 +305,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 	/// </summary>
 	private static void Write(Proto.eInterActionType instanceType,ProtoBuf.ProtoWriter dest)
 	{
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 		switch (instanceType)
 		{
 			case Proto.eInterActionType.eInterActionType_None:
@@ -319,6 +319,9 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 				break;
 			case Proto.eInterActionType.eInterActionType_Voice:
 				ProtoBuf.ProtoWriter.WriteInt32(3, dest);
+				break;
+			case Proto.eInterActionType.Interaction_Flower:
+				ProtoBuf.ProtoWriter.WriteInt32(4, dest);
 				break;
 			default:
 				ProtoBuf.ProtoWriter.ThrowEnumException(dest, instanceType);
@@ -339,6 +342,8 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 				break;
 			case 3: result = Proto.eInterActionType.eInterActionType_Voice;
 				break;
+			case 4: result = Proto.eInterActionType.Interaction_Flower;
+				break;
 			default: source.ThrowEnumException(typeof(Proto.eInterActionType), wireValue);
 				break;
 		}
@@ -351,7 +356,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 	/// </summary>
 	private static void Write(Proto.evCode instanceType,ProtoBuf.ProtoWriter dest)
 	{
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 		switch (instanceType)
 		{
 			case Proto.evCode.LoginCmd:
@@ -649,7 +654,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 			var value = instance.seat;
 			if (value!=default(System.Int32))
 			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(value,dest);
 			}
 		}
@@ -657,7 +662,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 			var value = instance.card;
 			if (value!=default(System.Int32))
 			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(value,dest);
 			}
 		}
@@ -679,7 +684,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel
 			if (value!=null)
 				foreach (var subValue in (System.Collections.Generic.List<System.Int32>)value)
 				{
-					ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+					ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
 					ProtoBuf.ProtoWriter.WriteInt32(subValue,dest);
 				}
 		}

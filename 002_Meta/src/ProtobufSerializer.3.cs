@@ -5,7 +5,7 @@ public sealed partial class ProtobufSerializer : global::ProtoBuf.Meta.TypeModel
     /// one per message, nested message or enum type. A key outside that range matches no case, so
     /// nothing is written and no error is raised.
     /// </summary>
-    protected internal override void Serialize(int key, object value, global::ProtoBuf.ProtoWriter dest)
+    protected override void Serialize(int key, object value, global::ProtoBuf.ProtoWriter dest)
     {
         // Key order follows the type names alphabetically, ignoring case: "dicCode",
         // "eInterActionType" and "evCode" sort between "CSMJOption" and "EventCSMJChiCard". Adding

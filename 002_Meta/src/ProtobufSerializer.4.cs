@@ -6,7 +6,7 @@ public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
 	/// wherever the keys are assigned. A key outside 0 to 160 falls through the switch and returns
 	/// null rather than throwing.
 	/// </summary>
-	protected internal override object Deserialize(int key, object value, ProtoBuf.ProtoReader source) {
+	protected override object Deserialize(int key, object value, ProtoBuf.ProtoReader source) {
 		// Each case casts value to the type of its key before reading. Passing a value of another
 		// type throws an InvalidCastException here, before any byte is read from source. For
 		// message types a null value casts cleanly, so Read receives null and starts a fresh

@@ -6,9 +6,6 @@ using Proto;
 
 public sealed partial class ProtobufSerializer : TypeModel
 {
-    #region TypeHandling
-    private static readonly System.Collections.Generic.Dictionary<System.Type, int> knownTypes;
-    #endregion
     #region Read/Write methods
 
     private static void Write(Battle a, ProtoWriter b)
@@ -97,8 +94,7 @@ public sealed partial class ProtobufSerializer : TypeModel
         if (type != gameType.PHZ)
         {
             ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
-            // Wire values are not contiguous: 0 to 3 for the first four variants, then 11, 12 and
-            // 13. These numbers must match the mapping in Read exactly or records will decode as
+            // Wire values are not contiguous: 0 to 3 for the first four variants, then 11 to 14. These numbers must match the mapping in Read exactly or records will decode as
             // the wrong variant.
             switch (type)
             {
@@ -122,6 +118,9 @@ public sealed partial class ProtobufSerializer : TypeModel
                     break;
                 case gameType.DPHZ13:
                     ProtoWriter.WriteInt32(13, b);
+                    break;
+                case gameType.TDK:
+                    ProtoWriter.WriteInt32(14, b);
                     break;
                 default:
                     // Any enum value without a wire mapping fails the write rather than emitting
@@ -283,6 +282,9 @@ public sealed partial class ProtobufSerializer : TypeModel
                         break;
                     case 13:
                         gameType = gameType.DPHZ13;
+                        break;
+                    case 14:
+                        gameType = gameType.TDK;
                         break;
                     default:
                         // An unknown number raises an error instead of silently keeping the

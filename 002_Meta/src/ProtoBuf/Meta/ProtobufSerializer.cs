@@ -1,4 +1,3 @@
-namespace ProtoBuf.Meta {
     using System;
     public sealed partial class ProtobufSerializer : ProtoBuf.Meta.TypeModel {
         /// <summary>
@@ -153,6 +152,9 @@ namespace ProtoBuf.Meta {
                         case global::Proto.gameType.CSMJ:
                             ProtoBuf.ProtoWriter.WriteInt32((int)global::Proto.gameType.CSMJ, dest);
                             break;
+                        case global::Proto.gameType.DPHZ13:
+                            ProtoBuf.ProtoWriter.WriteInt32((int)global::Proto.gameType.DPHZ13, dest);
+                            break;
                         default:
                             ProtoBuf.ProtoWriter.ThrowEnumException(dest, val0);
                             break;
@@ -266,6 +268,9 @@ namespace ProtoBuf.Meta {
                                 break;
                             case (int)global::Proto.gameType.CSMJ:
                                 val1 = global::Proto.gameType.CSMJ;
+                                break;
+                            case (int)global::Proto.gameType.DPHZ13:
+                                val1 = global::Proto.gameType.DPHZ13;
                                 break;
                             default:
                                 source.ThrowEnumException(typeof(global::Proto.gameType), val0);
@@ -420,6 +425,9 @@ namespace ProtoBuf.Meta {
                         case global::Proto.gameType.CSMJ:
                             ProtoBuf.ProtoWriter.WriteInt32((int)global::Proto.gameType.CSMJ, dest);
                             break;
+                        case global::Proto.gameType.DPHZ13:
+                            ProtoBuf.ProtoWriter.WriteInt32((int)global::Proto.gameType.DPHZ13, dest);
+                            break;
                         default:
                             ProtoBuf.ProtoWriter.ThrowEnumException(dest, val0);
                             break;
@@ -527,6 +535,9 @@ namespace ProtoBuf.Meta {
                                 break;
                             case (int)global::Proto.gameType.CSMJ:
                                 val1 = global::Proto.gameType.CSMJ;
+                                break;
+                            case (int)global::Proto.gameType.DPHZ13:
+                                val1 = global::Proto.gameType.DPHZ13;
                                 break;
                             default:
                                 source.ThrowEnumException(typeof(global::Proto.gameType), val0);
@@ -933,4 +944,3 @@ namespace ProtoBuf.Meta {
             return value;
         }        
     }
-}
