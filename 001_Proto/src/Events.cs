@@ -87,6 +87,9 @@ namespace Proto {
 
     [Serializable, ProtoContract(Name = @"C2SWUFUTip")]
     public class C2SWUFUTip : IExtensible {
+        private bool _alarm = default(bool);
+        [ProtoMember(1, IsRequired = false, Name = @"alarm", DataFormat = DataFormat.Default), DefaultValue(default(bool))]
+        public bool alarm { get { return _alarm; } set { _alarm = value; } }
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
     }
@@ -132,18 +135,45 @@ namespace Proto {
 
     [Serializable, ProtoContract(Name = @"EventDeskBreak")]
     public class EventDeskBreak : IExtensible {
+        private string _title = "";
+        [ProtoMember(1, IsRequired = false, Name = @"title", DataFormat = DataFormat.Default), DefaultValue("")]
+        public string title { get { return _title; } set { _title = value; } }
+        private string _result = "";
+        [ProtoMember(2, IsRequired = false, Name = @"result", DataFormat = DataFormat.Default), DefaultValue("")]
+        public string result { get { return _result; } set { _result = value; } }
+        private int _time = default(int);
+        [ProtoMember(3, IsRequired = false, Name = @"time", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
+        public int time { get { return _time; } set { _time = value; } }
+        private bool _select = default(bool);
+        [ProtoMember(4, IsRequired = false, Name = @"select", DataFormat = DataFormat.Default), DefaultValue(default(bool))]
+        public bool select { get { return _select; } set { _select = value; } }
+        private int _state = default(int);
+        [ProtoMember(5, IsRequired = false, Name = @"state", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
+        public int state { get { return _state; } set { _state = value; } }
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
     }
 
     [Serializable, ProtoContract(Name = @"EventDingShen")]
     public class EventDingShen : IExtensible {
+        private int _card = default(int);
+        [ProtoMember(1, IsRequired = false, Name = @"card", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
+        public int card { get { return _card; } set { _card = value; } }
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
     }
 
     [Serializable, ProtoContract(Name = @"EventInteraction")]
     public class EventInteraction : IExtensible {
+        private int _seat = default(int);
+        [ProtoMember(1, IsRequired = false, Name = @"seat", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
+        public int seat { get { return _seat; } set { _seat = value; } }
+        private eInterActionType _type = eInterActionType.SystemSound;
+        [ProtoMember(2, IsRequired = false, Name = @"type", DataFormat = DataFormat.TwosComplement), DefaultValue(eInterActionType.SystemSound)]
+        public eInterActionType type { get { return _type; } set { _type = value; } }
+        private string _para = "";
+        [ProtoMember(3, IsRequired = false, Name = @"para", DataFormat = DataFormat.Default), DefaultValue("")]
+        public string para { get { return _para; } set { _para = value; } }
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
     }
@@ -195,18 +225,33 @@ namespace Proto {
 
     [Serializable, ProtoContract(Name = @"EventMessage")]
     public class EventMessage : IExtensible {
+        private readonly List<string> _message = new List<string>();
+        [ProtoMember(1, Name = @"message", DataFormat = DataFormat.Default)]
+        public List<string> message { get { return _message; } }
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
     }
 
     [Serializable, ProtoContract(Name = @"EventOutCard")]
     public class EventOutCard : IExtensible {
+        private int _seat = default(int);
+        [ProtoMember(1, IsRequired = false, Name = @"seat", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
+        public int seat { get { return _seat; } set { _seat = value; } }
+        private int _card = default(int);
+        [ProtoMember(2, IsRequired = false, Name = @"card", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
+        public int card { get { return _card; } set { _card = value; } }
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
     }
 
     [Serializable, ProtoContract(Name = @"EventOutHint")]
     public class EventOutHint : IExtensible {
+        private int _seat = default(int);
+        [ProtoMember(1, IsRequired = false, Name = @"seat", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
+        public int seat { get { return _seat; } set { _seat = value; } }
+        private readonly List<int> _cards = new List<int>();
+        [ProtoMember(2, Name = @"cards", DataFormat = DataFormat.TwosComplement)]
+        public List<int> cards { get { return _cards; } }
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
     }
@@ -261,42 +306,81 @@ namespace Proto {
 
     [Serializable, ProtoContract(Name = @"EventPlayerEnter")]
     public class EventPlayerEnter : IExtensible {
+        private ZPPlayer _player = null;
+        [ProtoMember(1, IsRequired = false, Name = @"player", DataFormat = DataFormat.Default), DefaultValue(null)]
+        public ZPPlayer player { get { return _player; } set { _player = value; } }
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
     }
 
     [Serializable, ProtoContract(Name = @"EventPlayerLeave")]
     public class EventPlayerLeave : IExtensible {
+        private int _seat = default(int);
+        [ProtoMember(1, IsRequired = false, Name = @"seat", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
+        public int seat { get { return _seat; } set { _seat = value; } }
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
     }
 
     [Serializable, ProtoContract(Name = @"EventPlayerReady")]
     public class EventPlayerReady : IExtensible {
+        private int _seat = default(int);
+        [ProtoMember(1, IsRequired = false, Name = @"seat", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
+        public int seat { get { return _seat; } set { _seat = value; } }
+        private bool _ready = default(bool);
+        [ProtoMember(2, IsRequired = false, Name = @"ready", DataFormat = DataFormat.Default), DefaultValue(default(bool))]
+        public bool ready { get { return _ready; } set { _ready = value; } }
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
     }
 
     [Serializable, ProtoContract(Name = @"EventPlayerState")]
     public class EventPlayerState : IExtensible {
+        private int _seat = default(int);
+        [ProtoMember(1, IsRequired = false, Name = @"seat", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
+        public int seat { get { return _seat; } set { _seat = value; } }
+        private onlineState _state = onlineState.Unknown;
+        [ProtoMember(2, IsRequired = false, Name = @"state", DataFormat = DataFormat.TwosComplement), DefaultValue(onlineState.Unknown)]
+        public onlineState state { get { return _state; } set { _state = value; } }
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
     }
 
     [Serializable, ProtoContract(Name = @"EventRefreshCard")]
     public class EventRefreshCard : IExtensible {
+        private int _card = default(int);
+        [ProtoMember(1, IsRequired = false, Name = @"card", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
+        public int card { get { return _card; } set { _card = value; } }
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
     }
 
     [Serializable, ProtoContract(Name = @"EventSendCards")]
     public class EventSendCards : IExtensible {
+        private readonly List<int> _handCards = new List<int>();
+        [ProtoMember(1, Name = @"handCards", DataFormat = DataFormat.TwosComplement)]
+        public List<int> handCards { get { return _handCards; } }
+        private int _leftcount = default(int);
+        [ProtoMember(2, IsRequired = false, Name = @"leftcount", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
+        public int leftcount { get { return _leftcount; } set { _leftcount = value; } }
+        private int _bankerseat = default(int);
+        [ProtoMember(3, IsRequired = false, Name = @"bankerseat", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
+        public int bankerseat { get { return _bankerseat; } set { _bankerseat = value; } }
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
     }
 
     [Serializable, ProtoContract(Name = @"EventTakeCard")]
     public class EventTakeCard : IExtensible {
+        private int _seat = default(int);
+        [ProtoMember(1, IsRequired = false, Name = @"seat", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
+        public int seat { get { return _seat; } set { _seat = value; } }
+        private int _card = default(int);
+        [ProtoMember(2, IsRequired = false, Name = @"card", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
+        public int card { get { return _card; } set { _card = value; } }
+        private int _leftcount = default(int);
+        [ProtoMember(3, IsRequired = false, Name = @"leftcount", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
+        public int leftcount { get { return _leftcount; } set { _leftcount = value; } }
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
     }
@@ -309,6 +393,9 @@ namespace Proto {
 
     [Serializable, ProtoContract(Name = @"EventTurn")]
     public class EventTurn : IExtensible {
+        private int _seat = default(int);
+        [ProtoMember(1, IsRequired = false, Name = @"seat", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
+        public int seat { get { return _seat; } set { _seat = value; } }
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
     }
@@ -357,12 +444,27 @@ namespace Proto {
 
     [Serializable, ProtoContract(Name = @"EventWUFUTip")]
     public class EventWUFUTip : IExtensible {
+        private int _seat = default(int);
+        [ProtoMember(1, IsRequired = false, Name = @"seat", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
+        public int seat { get { return _seat; } set { _seat = value; } }
+        private bool _alarm = default(bool);
+        [ProtoMember(2, IsRequired = false, Name = @"alarm", DataFormat = DataFormat.Default), DefaultValue(default(bool))]
+        public bool alarm { get { return _alarm; } set { _alarm = value; } }
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
     }
 
     [Serializable, ProtoContract(Name = @"EventZhongShen")]
     public class EventZhongShen : IExtensible {
+        private int _dingcard = default(int);
+        [ProtoMember(1, IsRequired = false, Name = @"dingcard", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
+        public int dingcard { get { return _dingcard; } set { _dingcard = value; } }
+        private int _zhongcard = default(int);
+        [ProtoMember(2, IsRequired = false, Name = @"zhongcard", DataFormat = DataFormat.TwosComplement), DefaultValue(default(int))]
+        public int zhongcard { get { return _zhongcard; } set { _zhongcard = value; } }
+        private bool _zhuo = default(bool);
+        [ProtoMember(3, IsRequired = false, Name = @"zhuo", DataFormat = DataFormat.Default), DefaultValue(default(bool))]
+        public bool zhuo { get { return _zhuo; } set { _zhuo = value; } }
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
     }
@@ -378,12 +480,18 @@ namespace Proto {
 
     [Serializable, ProtoContract(Name = @"S2CBattleDetail")]
     public class S2CBattleDetail : IExtensible {
+        private readonly List<Battle> _battles = new List<Battle>();
+        [ProtoMember(1, Name = @"battles", DataFormat = DataFormat.Default)]
+        public List<Battle> battles { get { return _battles; } }
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
     }
 
     [Serializable, ProtoContract(Name = @"S2CBattleResult")]
     public class S2CBattleResult : IExtensible {
+        private LHQGame.LHQResult _lhqResult = null;
+        [ProtoMember(3, IsRequired = false, Name = @"lhqResult", DataFormat = DataFormat.Default), DefaultValue(null)]
+        public LHQGame.LHQResult lhqResult { get { return _lhqResult; } set { _lhqResult = value; } }
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
     }

@@ -6,6 +6,9 @@ using ProtoBuf;
 namespace Proto {
     [Serializable, ProtoContract(Name = @"LHQGame")]
     public class LHQGame : IExtensible {
+        private LHQOption _option = null;
+        [ProtoMember(1, IsRequired = false, Name = @"option", DataFormat = DataFormat.Default), DefaultValue(null)]
+        public LHQOption option { get { return _option; } set { _option = value; } }
         [Serializable, ProtoContract(Name = @"LHQWord")]
         public class LHQWord : IExtensible {
             private readonly List<int> _cards = new List<int>();

@@ -230,8 +230,23 @@ public sealed partial class ProtobufSerializer
     private static C2SWHZPiao Read(C2SWHZPiao value, ProtoReader source) => ReadEmpty(value, source);
     private static void Write(C2SWHZQin value, ProtoWriter dest) => Empty(value, dest);
     private static C2SWHZQin Read(C2SWHZQin value, ProtoReader source) => ReadEmpty(value, source);
-    private static void Write(C2SWUFUTip value, ProtoWriter dest) => Empty(value, dest);
-    private static C2SWUFUTip Read(C2SWUFUTip value, ProtoReader source) => ReadEmpty(value, source);
+    private static void Write(C2SWUFUTip value, ProtoWriter dest)
+    {
+        Exact(value);
+        Scalar(1, value.alarm, dest);
+        ProtoWriter.AppendExtensionData(value, dest);
+    }
+    private static C2SWUFUTip Read(C2SWUFUTip value, ProtoReader source)
+    {
+        Create(ref value, source);
+        for (int field; (field = source.ReadFieldHeader()) > 0;)
+            switch (field)
+            {
+                case 1: value.alarm = source.ReadBoolean(); break;
+                default: source.AppendExtensionData(value); break;
+            }
+        return value;
+    }
     private static void Write(CSMJGame value, ProtoWriter dest)
     {
         Exact(value);
@@ -484,12 +499,69 @@ public sealed partial class ProtobufSerializer
     private static EventCSMJPengCard Read(EventCSMJPengCard value, ProtoReader source) => ReadEmpty(value, source);
     private static void Write(EventCSMJPengGangTip value, ProtoWriter dest) => Empty(value, dest);
     private static EventCSMJPengGangTip Read(EventCSMJPengGangTip value, ProtoReader source) => ReadEmpty(value, source);
-    private static void Write(EventDeskBreak value, ProtoWriter dest) => Empty(value, dest);
-    private static EventDeskBreak Read(EventDeskBreak value, ProtoReader source) => ReadEmpty(value, source);
-    private static void Write(EventDingShen value, ProtoWriter dest) => Empty(value, dest);
-    private static EventDingShen Read(EventDingShen value, ProtoReader source) => ReadEmpty(value, source);
-    private static void Write(EventInteraction value, ProtoWriter dest) => Empty(value, dest);
-    private static EventInteraction Read(EventInteraction value, ProtoReader source) => ReadEmpty(value, source);
+    private static void Write(EventDeskBreak value, ProtoWriter dest)
+    {
+        Exact(value);
+        Scalar(1, value.title, dest);
+        Scalar(2, value.result, dest);
+        Scalar(3, value.time, dest);
+        Scalar(4, value.select, dest);
+        Scalar(5, value.state, dest);
+        ProtoWriter.AppendExtensionData(value, dest);
+    }
+    private static EventDeskBreak Read(EventDeskBreak value, ProtoReader source)
+    {
+        Create(ref value, source);
+        for (int field; (field = source.ReadFieldHeader()) > 0;)
+            switch (field)
+            {
+                case 1: value.title = source.ReadString() ?? value.title; break;
+                case 2: value.result = source.ReadString() ?? value.result; break;
+                case 3: value.time = source.ReadInt32(); break;
+                case 4: value.select = source.ReadBoolean(); break;
+                case 5: value.state = source.ReadInt32(); break;
+                default: source.AppendExtensionData(value); break;
+            }
+        return value;
+    }
+    private static void Write(EventDingShen value, ProtoWriter dest)
+    {
+        Exact(value);
+        Scalar(1, value.card, dest);
+        ProtoWriter.AppendExtensionData(value, dest);
+    }
+    private static EventDingShen Read(EventDingShen value, ProtoReader source)
+    {
+        Create(ref value, source);
+        for (int field; (field = source.ReadFieldHeader()) > 0;)
+            switch (field)
+            {
+                case 1: value.card = source.ReadInt32(); break;
+                default: source.AppendExtensionData(value); break;
+            }
+        return value;
+    }
+    private static void Write(EventInteraction value, ProtoWriter dest)
+    {
+        Exact(value);
+        Scalar(1, value.seat, dest);
+        EnumField(2, value.type, eInterActionType.eInterActionType_None, dest);
+        Scalar(3, value.para, dest);
+        ProtoWriter.AppendExtensionData(value, dest);
+    }
+    private static EventInteraction Read(EventInteraction value, ProtoReader source)
+    {
+        Create(ref value, source);
+        for (int field; (field = source.ReadFieldHeader()) > 0;)
+            switch (field)
+            {
+                case 1: value.seat = source.ReadInt32(); break;
+                case 2: value.type = ReadEnum<eInterActionType>(source); break;
+                case 3: value.para = source.ReadString() ?? value.para; break;
+                default: source.AppendExtensionData(value); break;
+            }
+        return value;
+    }
     private static void Write(EventLHQBadCard value, ProtoWriter dest)
     {
         Exact(value);
@@ -708,12 +780,61 @@ public sealed partial class ProtobufSerializer
             }
         return value;
     }
-    private static void Write(EventMessage value, ProtoWriter dest) => Empty(value, dest);
-    private static EventMessage Read(EventMessage value, ProtoReader source) => ReadEmpty(value, source);
-    private static void Write(EventOutCard value, ProtoWriter dest) => Empty(value, dest);
-    private static EventOutCard Read(EventOutCard value, ProtoReader source) => ReadEmpty(value, source);
-    private static void Write(EventOutHint value, ProtoWriter dest) => Empty(value, dest);
-    private static EventOutHint Read(EventOutHint value, ProtoReader source) => ReadEmpty(value, source);
+    private static void Write(EventMessage value, ProtoWriter dest)
+    {
+        Exact(value);
+        Strings(1, value.message, dest);
+        ProtoWriter.AppendExtensionData(value, dest);
+    }
+    private static EventMessage Read(EventMessage value, ProtoReader source)
+    {
+        Create(ref value, source);
+        for (int field; (field = source.ReadFieldHeader()) > 0;)
+            switch (field)
+            {
+                case 1: value.message.Add(source.ReadString()); break;
+                default: source.AppendExtensionData(value); break;
+            }
+        return value;
+    }
+    private static void Write(EventOutCard value, ProtoWriter dest)
+    {
+        Exact(value);
+        Scalar(1, value.seat, dest);
+        Scalar(2, value.card, dest);
+        ProtoWriter.AppendExtensionData(value, dest);
+    }
+    private static EventOutCard Read(EventOutCard value, ProtoReader source)
+    {
+        Create(ref value, source);
+        for (int field; (field = source.ReadFieldHeader()) > 0;)
+            switch (field)
+            {
+                case 1: value.seat = source.ReadInt32(); break;
+                case 2: value.card = source.ReadInt32(); break;
+                default: source.AppendExtensionData(value); break;
+            }
+        return value;
+    }
+    private static void Write(EventOutHint value, ProtoWriter dest)
+    {
+        Exact(value);
+        Scalar(1, value.seat, dest);
+        Ints(2, value.cards, dest);
+        ProtoWriter.AppendExtensionData(value, dest);
+    }
+    private static EventOutHint Read(EventOutHint value, ProtoReader source)
+    {
+        Create(ref value, source);
+        for (int field; (field = source.ReadFieldHeader()) > 0;)
+            switch (field)
+            {
+                case 1: value.seat = source.ReadInt32(); break;
+                case 2: ReadPacked(value.cards, source.ReadInt32, source); break;
+                default: source.AppendExtensionData(value); break;
+            }
+        return value;
+    }
     private static void Write(EventPHZBadCard value, ProtoWriter dest) => Empty(value, dest);
     private static EventPHZBadCard Read(EventPHZBadCard value, ProtoReader source) => ReadEmpty(value, source);
     private static void Write(EventPHZChiCard value, ProtoWriter dest) => Empty(value, dest);
@@ -730,24 +851,156 @@ public sealed partial class ProtobufSerializer
     private static EventPHZTi Read(EventPHZTi value, ProtoReader source) => ReadEmpty(value, source);
     private static void Write(EventPHZWei value, ProtoWriter dest) => Empty(value, dest);
     private static EventPHZWei Read(EventPHZWei value, ProtoReader source) => ReadEmpty(value, source);
-    private static void Write(EventPlayerEnter value, ProtoWriter dest) => Empty(value, dest);
-    private static EventPlayerEnter Read(EventPlayerEnter value, ProtoReader source) => ReadEmpty(value, source);
-    private static void Write(EventPlayerLeave value, ProtoWriter dest) => Empty(value, dest);
-    private static EventPlayerLeave Read(EventPlayerLeave value, ProtoReader source) => ReadEmpty(value, source);
-    private static void Write(EventPlayerReady value, ProtoWriter dest) => Empty(value, dest);
-    private static EventPlayerReady Read(EventPlayerReady value, ProtoReader source) => ReadEmpty(value, source);
-    private static void Write(EventPlayerState value, ProtoWriter dest) => Empty(value, dest);
-    private static EventPlayerState Read(EventPlayerState value, ProtoReader source) => ReadEmpty(value, source);
-    private static void Write(EventRefreshCard value, ProtoWriter dest) => Empty(value, dest);
-    private static EventRefreshCard Read(EventRefreshCard value, ProtoReader source) => ReadEmpty(value, source);
-    private static void Write(EventSendCards value, ProtoWriter dest) => Empty(value, dest);
-    private static EventSendCards Read(EventSendCards value, ProtoReader source) => ReadEmpty(value, source);
-    private static void Write(EventTakeCard value, ProtoWriter dest) => Empty(value, dest);
-    private static EventTakeCard Read(EventTakeCard value, ProtoReader source) => ReadEmpty(value, source);
+    private static void Write(EventPlayerEnter value, ProtoWriter dest)
+    {
+        Exact(value);
+        Message(1, value.player, Write, dest);
+        ProtoWriter.AppendExtensionData(value, dest);
+    }
+    private static EventPlayerEnter Read(EventPlayerEnter value, ProtoReader source)
+    {
+        Create(ref value, source);
+        for (int field; (field = source.ReadFieldHeader()) > 0;)
+            switch (field)
+            {
+                case 1: value.player = ReadMessage(value.player, Read, source); break;
+                default: source.AppendExtensionData(value); break;
+            }
+        return value;
+    }
+    private static void Write(EventPlayerLeave value, ProtoWriter dest)
+    {
+        Exact(value);
+        Scalar(1, value.seat, dest);
+        ProtoWriter.AppendExtensionData(value, dest);
+    }
+    private static EventPlayerLeave Read(EventPlayerLeave value, ProtoReader source)
+    {
+        Create(ref value, source);
+        for (int field; (field = source.ReadFieldHeader()) > 0;)
+            switch (field)
+            {
+                case 1: value.seat = source.ReadInt32(); break;
+                default: source.AppendExtensionData(value); break;
+            }
+        return value;
+    }
+    private static void Write(EventPlayerReady value, ProtoWriter dest)
+    {
+        Exact(value);
+        Scalar(1, value.seat, dest);
+        Scalar(2, value.ready, dest);
+        ProtoWriter.AppendExtensionData(value, dest);
+    }
+    private static EventPlayerReady Read(EventPlayerReady value, ProtoReader source)
+    {
+        Create(ref value, source);
+        for (int field; (field = source.ReadFieldHeader()) > 0;)
+            switch (field)
+            {
+                case 1: value.seat = source.ReadInt32(); break;
+                case 2: value.ready = source.ReadBoolean(); break;
+                default: source.AppendExtensionData(value); break;
+            }
+        return value;
+    }
+    private static void Write(EventPlayerState value, ProtoWriter dest)
+    {
+        Exact(value);
+        Scalar(1, value.seat, dest);
+        EnumField(2, value.state, onlineState.Unknown, dest);
+        ProtoWriter.AppendExtensionData(value, dest);
+    }
+    private static EventPlayerState Read(EventPlayerState value, ProtoReader source)
+    {
+        Create(ref value, source);
+        for (int field; (field = source.ReadFieldHeader()) > 0;)
+            switch (field)
+            {
+                case 1: value.seat = source.ReadInt32(); break;
+                case 2: value.state = ReadEnum<onlineState>(source); break;
+                default: source.AppendExtensionData(value); break;
+            }
+        return value;
+    }
+    private static void Write(EventRefreshCard value, ProtoWriter dest)
+    {
+        Exact(value);
+        Scalar(1, value.card, dest);
+        ProtoWriter.AppendExtensionData(value, dest);
+    }
+    private static EventRefreshCard Read(EventRefreshCard value, ProtoReader source)
+    {
+        Create(ref value, source);
+        for (int field; (field = source.ReadFieldHeader()) > 0;)
+            switch (field)
+            {
+                case 1: value.card = source.ReadInt32(); break;
+                default: source.AppendExtensionData(value); break;
+            }
+        return value;
+    }
+    private static void Write(EventSendCards value, ProtoWriter dest)
+    {
+        Exact(value);
+        Ints(1, value.handCards, dest);
+        Scalar(2, value.leftcount, dest);
+        Scalar(3, value.bankerseat, dest);
+        ProtoWriter.AppendExtensionData(value, dest);
+    }
+    private static EventSendCards Read(EventSendCards value, ProtoReader source)
+    {
+        Create(ref value, source);
+        for (int field; (field = source.ReadFieldHeader()) > 0;)
+            switch (field)
+            {
+                case 1: ReadPacked(value.handCards, source.ReadInt32, source); break;
+                case 2: value.leftcount = source.ReadInt32(); break;
+                case 3: value.bankerseat = source.ReadInt32(); break;
+                default: source.AppendExtensionData(value); break;
+            }
+        return value;
+    }
+    private static void Write(EventTakeCard value, ProtoWriter dest)
+    {
+        Exact(value);
+        Scalar(1, value.seat, dest);
+        Scalar(2, value.card, dest);
+        Scalar(3, value.leftcount, dest);
+        ProtoWriter.AppendExtensionData(value, dest);
+    }
+    private static EventTakeCard Read(EventTakeCard value, ProtoReader source)
+    {
+        Create(ref value, source);
+        for (int field; (field = source.ReadFieldHeader()) > 0;)
+            switch (field)
+            {
+                case 1: value.seat = source.ReadInt32(); break;
+                case 2: value.card = source.ReadInt32(); break;
+                case 3: value.leftcount = source.ReadInt32(); break;
+                default: source.AppendExtensionData(value); break;
+            }
+        return value;
+    }
     private static void Write(EventTip value, ProtoWriter dest) => Empty(value, dest);
     private static EventTip Read(EventTip value, ProtoReader source) => ReadEmpty(value, source);
-    private static void Write(EventTurn value, ProtoWriter dest) => Empty(value, dest);
-    private static EventTurn Read(EventTurn value, ProtoReader source) => ReadEmpty(value, source);
+    private static void Write(EventTurn value, ProtoWriter dest)
+    {
+        Exact(value);
+        Scalar(1, value.seat, dest);
+        ProtoWriter.AppendExtensionData(value, dest);
+    }
+    private static EventTurn Read(EventTurn value, ProtoReader source)
+    {
+        Create(ref value, source);
+        for (int field; (field = source.ReadFieldHeader()) > 0;)
+            switch (field)
+            {
+                case 1: value.seat = source.ReadInt32(); break;
+                default: source.AppendExtensionData(value); break;
+            }
+        return value;
+    }
     private static void Write(EventWHZBadCard value, ProtoWriter dest) => Empty(value, dest);
     private static EventWHZBadCard Read(EventWHZBadCard value, ProtoReader source) => ReadEmpty(value, source);
     private static void Write(EventWHZChiCard value, ProtoWriter dest) => Empty(value, dest);
@@ -762,10 +1015,46 @@ public sealed partial class ProtobufSerializer
     private static EventWHZQin Read(EventWHZQin value, ProtoReader source) => ReadEmpty(value, source);
     private static void Write(EventWHZWai value, ProtoWriter dest) => Empty(value, dest);
     private static EventWHZWai Read(EventWHZWai value, ProtoReader source) => ReadEmpty(value, source);
-    private static void Write(EventWUFUTip value, ProtoWriter dest) => Empty(value, dest);
-    private static EventWUFUTip Read(EventWUFUTip value, ProtoReader source) => ReadEmpty(value, source);
-    private static void Write(EventZhongShen value, ProtoWriter dest) => Empty(value, dest);
-    private static EventZhongShen Read(EventZhongShen value, ProtoReader source) => ReadEmpty(value, source);
+    private static void Write(EventWUFUTip value, ProtoWriter dest)
+    {
+        Exact(value);
+        Scalar(1, value.seat, dest);
+        Scalar(2, value.alarm, dest);
+        ProtoWriter.AppendExtensionData(value, dest);
+    }
+    private static EventWUFUTip Read(EventWUFUTip value, ProtoReader source)
+    {
+        Create(ref value, source);
+        for (int field; (field = source.ReadFieldHeader()) > 0;)
+            switch (field)
+            {
+                case 1: value.seat = source.ReadInt32(); break;
+                case 2: value.alarm = source.ReadBoolean(); break;
+                default: source.AppendExtensionData(value); break;
+            }
+        return value;
+    }
+    private static void Write(EventZhongShen value, ProtoWriter dest)
+    {
+        Exact(value);
+        Scalar(1, value.dingcard, dest);
+        Scalar(2, value.zhongcard, dest);
+        Scalar(3, value.zhuo, dest);
+        ProtoWriter.AppendExtensionData(value, dest);
+    }
+    private static EventZhongShen Read(EventZhongShen value, ProtoReader source)
+    {
+        Create(ref value, source);
+        for (int field; (field = source.ReadFieldHeader()) > 0;)
+            switch (field)
+            {
+                case 1: value.dingcard = source.ReadInt32(); break;
+                case 2: value.zhongcard = source.ReadInt32(); break;
+                case 3: value.zhuo = source.ReadBoolean(); break;
+                default: source.AppendExtensionData(value); break;
+            }
+        return value;
+    }
     private static void Write(EventZPResult value, ProtoWriter dest)
     {
         Exact(value);
@@ -887,8 +1176,23 @@ public sealed partial class ProtobufSerializer
     private static gameResultType Read(gameResultType value, ProtoReader source) => ReadEnum<gameResultType>(source);
     private static void Write(gameType value, ProtoWriter dest) => EnumItem(1, value, dest);
     private static gameType Read(gameType value, ProtoReader source) => ReadEnum<gameType>(source);
-    private static void Write(LHQGame value, ProtoWriter dest) => Empty(value, dest);
-    private static LHQGame Read(LHQGame value, ProtoReader source) => ReadEmpty(value, source);
+    private static void Write(LHQGame value, ProtoWriter dest)
+    {
+        Exact(value);
+        Message(1, value.option, Write, dest);
+        ProtoWriter.AppendExtensionData(value, dest);
+    }
+    private static LHQGame Read(LHQGame value, ProtoReader source)
+    {
+        Create(ref value, source);
+        for (int field; (field = source.ReadFieldHeader()) > 0;)
+            switch (field)
+            {
+                case 1: value.option = ReadMessage(value.option, Read, source); break;
+                default: source.AppendExtensionData(value); break;
+            }
+        return value;
+    }
     private static void Write(LHQGame.eLHQHuType value, ProtoWriter dest) => EnumItem(1, value, dest);
     private static LHQGame.eLHQHuType Read(LHQGame.eLHQHuType value, ProtoReader source) => ReadEnum<LHQGame.eLHQHuType>(source);
     private static void Write(LHQGame.LHQBadCards value, ProtoWriter dest) => Empty(value, dest);
@@ -1234,10 +1538,40 @@ public sealed partial class ProtobufSerializer
             }
         return value;
     }
-    private static void Write(S2CBattleDetail value, ProtoWriter dest) => Empty(value, dest);
-    private static S2CBattleDetail Read(S2CBattleDetail value, ProtoReader source) => ReadEmpty(value, source);
-    private static void Write(S2CBattleResult value, ProtoWriter dest) => Empty(value, dest);
-    private static S2CBattleResult Read(S2CBattleResult value, ProtoReader source) => ReadEmpty(value, source);
+    private static void Write(S2CBattleDetail value, ProtoWriter dest)
+    {
+        Exact(value);
+        Messages(1, value.battles, Write, dest);
+        ProtoWriter.AppendExtensionData(value, dest);
+    }
+    private static S2CBattleDetail Read(S2CBattleDetail value, ProtoReader source)
+    {
+        Create(ref value, source);
+        for (int field; (field = source.ReadFieldHeader()) > 0;)
+            switch (field)
+            {
+                case 1: value.battles.Add(ReadMessage<Battle>(null, Read, source)); break;
+                default: source.AppendExtensionData(value); break;
+            }
+        return value;
+    }
+    private static void Write(S2CBattleResult value, ProtoWriter dest)
+    {
+        Exact(value);
+        Message(3, value.lhqResult, Write, dest);
+        ProtoWriter.AppendExtensionData(value, dest);
+    }
+    private static S2CBattleResult Read(S2CBattleResult value, ProtoReader source)
+    {
+        Create(ref value, source);
+        for (int field; (field = source.ReadFieldHeader()) > 0;)
+            switch (field)
+            {
+                case 3: value.lhqResult = ReadMessage(value.lhqResult, Read, source); break;
+                default: source.AppendExtensionData(value); break;
+            }
+        return value;
+    }
     private static void Write(S2CBattles value, ProtoWriter dest)
     {
         Exact(value);

@@ -1,12 +1,9 @@
-using Proto.PHZGame;
-using Proto.WHZGame;
-using PT.PHZMessage;
+using static Proto.PHZGame;
+using static Proto.WHZGame;
 using UnityEngine;
 using FairyGUI;
 using DS.Core;
 using DG.Tweening;
-using PT.Common;
-using DG.Tweening.Core.Enums;
 namespace PHZ
 {
     /// <summary>

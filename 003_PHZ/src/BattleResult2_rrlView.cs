@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using DG.Tweening;
 using FairyGUI;
-using Proto.PHZGame;
-using Proto.WHZGame;
+using static Proto.PHZGame;
+using static Proto.WHZGame;
 using UnityEngine;
 
 namespace PHZ

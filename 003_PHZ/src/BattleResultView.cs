@@ -1,14 +1,11 @@
-using Proto.PHZGame;
-using PT.PHZMessage;
+using static Proto.PHZGame;
 using UnityEngine;
 using System.Collections.Generic;
 using System.Linq;
 using System;
 using FairyGUI;
 using DS.Core;
-using PT.Common;
-using Proto.WHZGame;
-using DS.Web;
+using static Proto.WHZGame;
 
 namespace PHZ
 {

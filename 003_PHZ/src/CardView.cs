@@ -1,5 +1,5 @@
 using FairyGUI;
-using Proto.PHZGame;
+using static Proto.PHZGame;
 using UnityEngine;
 
 /// <summary>

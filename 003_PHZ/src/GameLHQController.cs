@@ -2,7 +2,7 @@ using UnityEngine;
 using DS;
 using DS.Core;
 using Proto;
-using Proto.LHQGame;
+using static Proto.LHQGame;
 using System.Collections.Generic;
 
 namespace PHZ

@@ -7,7 +7,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using PHZ;
-using Message;
 #pragma warning disable
 namespace PHZ {
 	public class MainView :  BaseView {

@@ -1,8 +1,6 @@
-using TTDZ;
 using UnityEngine;
 using FairyGUI;
 using DG.Tweening;
-using Holdem.MVC;
 
 namespace PHZ
 {

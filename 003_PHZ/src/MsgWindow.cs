@@ -1,5 +1,4 @@
 using FairyGUI;
-using TTDZ;
 using UnityEngine;
 using DG.Tweening;
 

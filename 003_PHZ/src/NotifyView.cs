@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using TTDZ;
 using UnityEngine;
 using FairyGUI;
 using DG.Tweening;

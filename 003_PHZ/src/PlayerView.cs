@@ -7,7 +7,6 @@ using PHZ;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using TTDZ;
 using UnityEngine;
 
 namespace PHZ

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using FairyGUI;
 using FairyGUI.Utils;
-using TTDZ;
 
 namespace PHZ
 {

@@ -1,0 +1,66 @@
+using System.Collections;
+using FairyGUI;
+using UnityEngine;
+
+namespace PHZ
+{
+    public enum ViewName { View1, View2, View3, MainLobbyView = View2, GameMainView = View3 }
+
+    public static class ViewManager
+    {
+        public const ViewName LobbyView = ViewName.View2, MainView = ViewName.View3;
+        private static BaseView _current;
+        private static ViewName _currentName;
+
+        public static BaseView ChangeView(ViewName name)
+        {
+            _current?.Destroy();
+            _current = null;
+            _currentName = name;
+            return _current = name == ViewName.View1 ? new LoginView() : name == LobbyView ? new PHZ.LobbyView() : new PHZ.MainView();
+        }
+
+        public static T GetView<T>(ViewType type) where T : BaseView => type == _currentName ? _current as T : null;
+
+        public static void Update(float deltaTime) => _current?.Update(deltaTime);
+    }
+
+    public class BaseView
+    {
+        protected GComponent _view;
+        protected NetResetConnectWindow _connectWin;
+        protected bool _beginLogin;
+
+        public GComponent CurrenView => _view;
+
+        public bool IsDestroy { get; private set; }
+
+        protected virtual void InitView(string url)
+        {
+            _view = UIPackage.CreateObjectFromURL(url).asCom;
+            _view.SetSize(GRoot.inst.width, GRoot.inst.height);
+            GRoot.inst.AddChildAt(_view, 0);
+            ControllerManager.OnNetConnectState = OnConnect;
+        }
+
+        protected virtual void OnConnect(SocketCode code, NetClient client)
+        {
+        }
+
+        protected virtual void OnUpdate(float deltaTime)
+        {
+        }
+
+        public void Update(float deltaTime) => OnUpdate(deltaTime);
+
+        public virtual void Destroy()
+        {
+            IsDestroy = true;
+            _view.Dispose();
+        }
+
+        public Coroutine StartCoroutine(IEnumerator routine) => GameApplication.Instance.StartCoroutine(routine);
+
+        public void StopCoroutine(IEnumerator routine) => GameApplication.Instance.StopCoroutine(routine);
+    }
+}

@@ -1,0 +1,6 @@
+using System;
+using PHZ;
+using UnityEngine;
+
+new GameObject("GameApplication").AddComponent<GameApplication>();
+PlayerLoop.Run(Console.In);
