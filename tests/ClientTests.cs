@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using GameServer;
 using PHZ;
 using UnityEngine;
 using Xunit;
@@ -17,15 +20,44 @@ public class ByName : ITestCaseOrderer
 
 public partial class ClientTests
 {
+    static readonly int Port = FreePort();
+    static readonly Server Server = new Server(Port);
     static readonly Lazy<GameApplication> Client = new Lazy<GameApplication>(() =>
     {
-        PlayerPrefs.FilePath = Path.GetTempFileName();
-        return new GameObject("GameApplication").AddComponent<GameApplication>();
+        Server.Start();
+        PlayerPrefs.FilePath = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        GameApplication client = new GameObject("GameApplication").AddComponent<GameApplication>();
+        (client.LocalServer, client.NetServer) = ("127.0.0.1:" + Port, "localhost:" + Port);
+        return client;
     });
 
     public ClientTests() => _ = Client.Value;
 
+    static int FreePort()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        return port;
+    }
+
     static string Do(string command) => PlayerLoop.Execute(command);
+
+    static string Until(string expected, double seconds = 5)
+    {
+        string screen = "";
+        for (DateTime end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end && !screen.Contains(expected);) screen = Do("wait 0.1") + Do("show");
+        Assert.True(screen.Contains(expected), screen);
+        return screen;
+    }
+
+    static void OpenLoginScreen(DebugModel model)
+    {
+        GameApplication.Instance.debug = model;
+        ControllerManager.NetConnectNum = 0;
+        ViewManager.ChangeView(ViewName.View1);
+    }
 
     [Fact]
     public void T04_TheClientStartsOnTheLoginScreen()

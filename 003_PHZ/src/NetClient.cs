@@ -82,7 +82,7 @@ namespace PHZ
         {
             try
             {
-                for (MessageResponse response; (response = ReadFrame(stream)) != null;) _inbox.Enqueue(() => Dispatch(response));
+                while (ReadFrame(stream) is MessageResponse response) _inbox.Enqueue(() => Dispatch(response));
             }
             catch (Exception)
             {

@@ -6,7 +6,7 @@ namespace Native
 {
     public static class Phone
     {
-        public static void Call(string platform, string method, params string[] args) => Console.WriteLine("[" + platform + "] " + method + "(" + string.Join(", ", args) + ")");
+        public static void Call(string platform, string method, params string[] args) => UnityEngine.Debug.Log("[" + platform + "] " + method + "(" + string.Join(", ", args) + ")");
     }
 }
 

@@ -1,0 +1,179 @@
+// Stand-in for the game's server: a console program on a loopback port that speaks the client's framing (PHZ.NetClient, PHZ.MessageCode) and keeps users, rooms and records in memory.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text.Json;
+using System.Text.Json.Serialization;
+using System.Threading;
+using PHZ;
+using Proto;
+
+namespace GameServer
+{
+    public class Session
+    {
+        public TcpClient Tcp;
+        public Stream Stream;
+        public Account Account;
+        public string Ip;
+
+        public void Send(int code, int serial, ErrorCode returnCode, string message, object payload)
+        {
+            byte[] frame = NetClient.Frame(code, serial, (int)returnCode, message, payload == null ? null : Util.Serialize(payload));
+            try
+            {
+                Stream.Write(frame, 0, frame.Length);
+            }
+            catch (Exception)
+            {
+            }
+        }
+    }
+
+    public class Account
+    {
+        public int Id, Sex, Cards = 10, RoomId;
+        public string Unionid, Nickname, HeadUrl, City;
+        public Session Session;
+    }
+
+    public partial class Server
+    {
+        private const string Tip = "欢迎来到六胡抢，文明游戏，禁止赌博。";
+        private readonly object _lock = new object();
+        private readonly int _port;
+        private readonly Dictionary<string, Account> _accounts = new Dictionary<string, Account>();
+        private readonly List<Session> _sessions = new List<Session>();
+        private static readonly JsonSerializerOptions Json = new JsonSerializerOptions
+        {
+            PreferredObjectCreationHandling = JsonObjectCreationHandling.Populate,
+            PropertyNameCaseInsensitive = true,
+            Converters = { new JsonStringEnumConverter() }
+        };
+        private TcpListener _listener;
+        private int _nextId = 10001;
+
+        public Server(int port)
+        {
+            _port = port;
+        }
+
+        public static void Main(string[] args)
+        {
+            var server = new Server(int.Parse(args[0]));
+            server.Start();
+            Console.WriteLine("game server on 127.0.0.1:" + args[0]);
+            for (string line; (line = Console.ReadLine()) != null;) Console.WriteLine(server.Command(line));
+            Thread.Sleep(Timeout.Infinite);
+        }
+
+        public void Start()
+        {
+            _listener = new TcpListener(IPAddress.Loopback, _port);
+            _listener.Start();
+            TcpListener listener = _listener;
+            new Thread(() => Accept(listener)) { IsBackground = true }.Start();
+        }
+
+        public void Stop()
+        {
+            _listener.Stop();
+            lock (_lock) _sessions.ForEach(session => session.Tcp.Close());
+        }
+
+        private void Accept(TcpListener listener)
+        {
+            try
+            {
+                while (true)
+                {
+                    TcpClient tcp = listener.AcceptTcpClient();
+                    var session = new Session { Tcp = tcp, Stream = tcp.GetStream(), Ip = ((IPEndPoint)tcp.Client.RemoteEndPoint).Address.ToString() };
+                    lock (_lock) _sessions.Add(session);
+                    new Thread(() => Receive(session)) { IsBackground = true }.Start();
+                }
+            }
+            catch (SocketException)
+            {
+            }
+        }
+
+        private void Receive(Session session)
+        {
+            try
+            {
+                for (MessageResponse request; (request = NetClient.ReadFrame(session.Stream)) != null;)
+                    lock (_lock) Handle(session, request);
+            }
+            catch (Exception exception) when (exception is IOException || exception is ObjectDisposedException)
+            {
+            }
+            lock (_lock)
+            {
+                _sessions.Remove(session);
+                Disconnected(session);
+            }
+        }
+
+        private void Handle(Session session, MessageResponse request)
+        {
+            Log("<- " + (session.Account?.Nickname ?? session.Ip) + " " + (MessageCode)request.MessageCode);
+            byte[] data = request.MessageData.Data;
+            void Reply(object payload, ErrorCode code = ErrorCode.Success, string message = null) => session.Send(request.MessageCode, request.Serial, code, message, payload);
+            switch ((MessageCode)request.MessageCode)
+            {
+                case MessageCode.Login:
+                    Login(session, Util.Deserialize<C2SLogin>(data), Reply);
+                    break;
+                default:
+                    Reply(null, ErrorCode.Fail, "unknown request");
+                    break;
+            }
+        }
+
+        private void Login(Session session, C2SLogin request, Action<object, ErrorCode, string> reply)
+        {
+            if (string.IsNullOrEmpty(request.unionid) || request.nickname.All(char.IsDigit))
+            {
+                reply(null, ErrorCode.Fail, "登录失败：请输入用户名");
+                return;
+            }
+            if (!_accounts.TryGetValue(request.unionid, out Account account)) _accounts[request.unionid] = account = new Account { Id = _nextId++, Unionid = request.unionid };
+            (account.Nickname, account.Sex, account.HeadUrl, account.City) = (request.nickname, request.sex, request.headimgurl, request.city);
+            if (account.Session != null && account.Session != session) account.Session.Account = null;
+            (account.Session, session.Account) = (session, account);
+            reply(new S2CLogin
+            {
+                unionid = account.Unionid, nickname = account.Nickname, headimgurl = account.HeadUrl, sex = account.Sex, city = account.City,
+                id = account.Id, ip = session.Ip, card = account.Cards, gameType = request.gameType, tipmsg = Tip, game = account.RoomId
+            }, ErrorCode.Success, null);
+        }
+
+        private List<Session> Targets(int room, string seat) => _sessions.Where(session => session.Account != null && room == 0).ToList();
+
+        private void Disconnected(Session session)
+        {
+            if (session.Account?.Session == session) session.Account.Session = null;
+        }
+
+        private static void Log(string text) => Console.WriteLine(text);
+
+        public string Command(string line)
+        {
+            string[] words = line.Trim().Split(' ', 6, StringSplitOptions.RemoveEmptyEntries);
+            if (words.Length < 5 || words[0] != "push" || !Enum.TryParse(words[3], out MessageCode code)) return "usage: push ROOM SEAT|all MESSAGECODE PROTOTYPE JSON";
+            Type type = typeof(ZPDesk).Assembly.GetType("Proto." + words[4]);
+            if (type == null) return "unknown proto type " + words[4];
+            object message = JsonSerializer.Deserialize(words.Length > 5 ? words[5] : "{}", type, Json);
+            lock (_lock)
+            {
+                List<Session> targets = Targets(int.Parse(words[1]), words[2]);
+                targets.ForEach(session => session.Send((int)code, 0, ErrorCode.Success, null, message));
+                return "pushed " + words[4] + " to " + targets.Count;
+            }
+        }
+    }
+}
