@@ -106,8 +106,7 @@ public partial class ClientTests
     [Fact]
     public void T05f_APushReachesTheActiveControllersHandler()
     {
-        ControllerManager.GetController<LoginController>().Login((response, gameAction) => ViewManager.ChangeView(ViewManager.LobbyView));
-        Until("tex_pid");
+        EnterLobby("pusher");
 
         Server.Command("push 0 all EventTurn EventTurn {\"seat\":1}");
         string output = Server.Command("push 0 all EventRefreshCard EventRefreshCard {\"card\":25}");

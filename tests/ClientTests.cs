@@ -52,6 +52,21 @@ public partial class ClientTests
         return screen;
     }
 
+    static string Gone(string unexpected, double seconds = 5)
+    {
+        string screen = Do("show");
+        for (DateTime end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end && screen.Contains(unexpected);) screen = Do("wait 0.1") + Do("show");
+        Assert.DoesNotContain(unexpected, screen);
+        return screen;
+    }
+
+    static string EnterLobby(string name, string headUrl = null)
+    {
+        (DataManager.SelfUser.Unionid, DataManager.SelfUser.Nickname, DataManager.SelfUser.HeadUrl) = (name, name, headUrl);
+        ControllerManager.GetController<LoginController>().Login((response, gameAction) => ViewManager.ChangeView(ViewManager.LobbyView));
+        return Until("tex_pid");
+    }
+
     static void OpenLoginScreen(DebugModel model)
     {
         GameApplication.Instance.debug = model;

@@ -20,7 +20,7 @@ namespace PHZ
         {
             Task<byte[]> download = Http.GetByteArrayAsync(url);
             while (!download.IsCompleted) yield return null;
-            var texture = new Texture2D(2, 2);
+            var texture = new Texture2D(2, 2) { name = url };
             callback(download.IsCompletedSuccessfully && texture.LoadImage(download.Result) ? texture : null);
         }
     }

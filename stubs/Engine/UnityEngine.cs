@@ -151,6 +151,7 @@ public static class Time
 {
     static readonly System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
     public static float deltaTime { get; internal set; }
+    public static float timeScale { get; set; } = 1;
     public static float time { get; internal set; }
     public static int frameCount { get; internal set; }
     public static float realtimeSinceStartup => (float)clock.Elapsed.TotalSeconds;
@@ -198,7 +199,7 @@ public static class PlayerLoop
     public static void Frame()
     {
         var now = Time.Now;
-        Time.deltaTime = Time.frameCount == 0 ? 0 : (float)(now - lastFrameTime);
+        Time.deltaTime = Time.frameCount == 0 ? 0 : (float)(now - lastFrameTime) * Time.timeScale;
         lastFrameTime = now;
         Time.time += Time.deltaTime;
         Time.frameCount++;

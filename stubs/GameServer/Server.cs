@@ -43,6 +43,7 @@ namespace GameServer
     public partial class Server
     {
         private const string Tip = "欢迎来到六胡抢，文明游戏，禁止赌博。";
+        private const string SystemMessage = "系统维护时间为每周一凌晨两点到四点，届时将无法进入游戏。";
         private readonly object _lock = new object();
         private readonly int _port;
         private readonly Dictionary<string, Account> _accounts = new Dictionary<string, Account>();
@@ -127,6 +128,9 @@ namespace GameServer
             {
                 case MessageCode.Login:
                     Login(session, Util.Deserialize<C2SLogin>(data), Reply);
+                    break;
+                case MessageCode.SystemMessage:
+                    Reply(new S2CSystemMessage { message = SystemMessage });
                     break;
                 default:
                     Reply(null, ErrorCode.Fail, "unknown request");
