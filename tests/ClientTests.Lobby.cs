@@ -34,7 +34,7 @@ public partial class ClientTests
         http.Stop();
 
         Assert.Contains("tex_name \"averylon...\"", lobby);
-        Assert.Contains("tex_cardnum \"10\"", lobby);
+        Assert.Contains("tex_cardnum \"3\"", lobby);
         Assert.Contains("tex_pid \"" + id + "\"", lobby);
         Assert.Contains("tex_nickname \"averylon...\"", popup);
         Assert.Contains("tex_ip \"127.0.0.1\"", popup);

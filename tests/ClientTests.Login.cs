@@ -18,7 +18,7 @@ public partial class ClientTests
         string lobby = Until("tex_pid");
 
         Assert.Contains("tex_name \"tester2\"", lobby);
-        Assert.Contains("tex_cardnum \"10\"", lobby);
+        Assert.Contains("tex_cardnum \"3\"", lobby);
         Assert.Contains("tex_pid \"" + DataManager.SelfUser.Id + "\"", lobby);
     }
 

@@ -77,13 +77,17 @@ public static class UIObjectFactory
     internal static GObject Create(XElement node, UIPackage package, string url)
     {
         var definition = node;
-        var source = Attribute(node, "src");
-        if (url == null && source != null)
+        for (var source = Attribute(node, "src"); source != null; source = Attribute(definition, "src"))
         {
-            url = source.StartsWith("ui://") ? source : UIPackage.GetItemURL(Attribute(node, "pkg") ?? package.name, source);
-            var (sourcePackage, item) = UIPackage.Find(url);
-            if (item == null) Debug.LogError("FairyGUI: item not found: " + url);
-            else (package, definition) = (sourcePackage, item);
+            var sourceUrl = source.StartsWith("ui://") ? source : UIPackage.GetItemURL(Attribute(definition, "pkg") ?? package.name, source);
+            var (sourcePackage, item) = UIPackage.Find(sourceUrl);
+            if (item == null)
+            {
+                Debug.LogError("FairyGUI: item not found: " + sourceUrl);
+                break;
+            }
+            (package, definition) = (sourcePackage, item);
+            url ??= sourceUrl;
         }
         var kind = Attribute(node, "extension") ?? Attribute(definition, "extension")
             ?? (node.Name.LocalName != "component" || definition == node ? node.Name.LocalName : definition.Name.LocalName);

@@ -35,7 +35,7 @@ namespace GameServer
 
     public class Account
     {
-        public int Id, Sex, Cards = 10, RoomId;
+        public int Id, Sex, Cards = 3, RoomId;
         public string Unionid, Nickname, HeadUrl, City;
         public Session Session;
     }
@@ -129,6 +129,18 @@ namespace GameServer
                 case MessageCode.Login:
                     Login(session, Util.Deserialize<C2SLogin>(data), Reply);
                     break;
+                case MessageCode.CreateRoom when session.Account != null:
+                    CreateRoom(session.Account, Util.Deserialize<C2SCreateRoom>(data), Reply);
+                    break;
+                case MessageCode.JoinRoom when session.Account != null:
+                    JoinRoom(session.Account, Util.Deserialize<C2SJoinRoom>(data), Reply);
+                    break;
+                case MessageCode.DeskBreak when session.Account?.RoomId > 0:
+                    Leave(session.Account, Util.Deserialize<C2SDeskBreak>(data).agree, Reply);
+                    break;
+                case MessageCode.GameEventCode_PHZ_Out when session.Account != null:
+                    OutCard(session.Account, Util.Deserialize<C2SLHQOutCard>(data), Reply);
+                    break;
                 case MessageCode.SystemMessage:
                     Reply(new S2CSystemMessage { message = SystemMessage });
                     break;
@@ -156,11 +168,21 @@ namespace GameServer
             }, ErrorCode.Success, null);
         }
 
-        private List<Session> Targets(int room, string seat) => _sessions.Where(session => session.Account != null && room == 0).ToList();
+        private List<Session> Targets(int room, string seat)
+        {
+            if (room == 0) return _sessions.Where(session => session.Account != null).ToList();
+            Table table = _tables[room];
+            return table.Taken.Where(taken => seat == "all" || taken.ToString() == seat).Select(taken => table.Seats[taken].Session).Where(session => session != null).ToList();
+        }
 
         private void Disconnected(Session session)
         {
-            if (session.Account?.Session == session) session.Account.Session = null;
+            if (session.Account?.Session != session) return;
+            session.Account.Session = null;
+            if (!_tables.TryGetValue(session.Account.RoomId, out Table table)) return;
+            int seat = Array.IndexOf(table.Seats, session.Account);
+            table.Offline[seat] = true;
+            Broadcast(table, MessageCode.EventPlayerState, new EventPlayerState { seat = seat, state = onlineState.Offline }, seat);
         }
 
         private static void Log(string text) => Console.WriteLine(text);
