@@ -22,8 +22,11 @@ public partial class ClientTests
 {
     static readonly int Port = FreePort();
     static readonly Server Server = new Server(Port);
+    static readonly StringWriter Log = new StringWriter();
+    static readonly TextWriter Output = TextWriter.Synchronized(Log);
     static readonly Lazy<GameApplication> Client = new Lazy<GameApplication>(() =>
     {
+        Console.SetOut(Output);
         Server.Start();
         PlayerPrefs.FilePath = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         GameApplication client = new GameObject("GameApplication").AddComponent<GameApplication>();
@@ -65,6 +68,19 @@ public partial class ClientTests
         (DataManager.SelfUser.Unionid, DataManager.SelfUser.Nickname, DataManager.SelfUser.HeadUrl) = (name, name, headUrl);
         ControllerManager.GetController<LoginController>().Login((response, gameAction) => ViewManager.ChangeView(ViewManager.LobbyView));
         return Until("tex_pid");
+    }
+
+    static string Logged()
+    {
+        lock (Output) return Log.ToString();
+    }
+
+    static string Part(string screen, string name)
+    {
+        string[] lines = screen.Split('\n');
+        int start = Array.FindIndex(lines, line => line.TrimStart().Split(' ').ElementAtOrDefault(1) == name);
+        int indent = lines[start].Length - lines[start].TrimStart().Length;
+        return string.Join("\n", lines.Skip(start).TakeWhile((line, i) => i == 0 || line.Length - line.TrimStart().Length > indent));
     }
 
     static void OpenLoginScreen(DebugModel model)

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Text.Encodings.Web;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using System.Threading;
@@ -48,11 +49,20 @@ namespace GameServer
         private readonly int _port;
         private readonly Dictionary<string, Account> _accounts = new Dictionary<string, Account>();
         private readonly List<Session> _sessions = new List<Session>();
+        private static readonly ProtobufSerializer Model = new ProtobufSerializer();
+        private static readonly Dictionary<MessageCode, Type> Requests = new Dictionary<MessageCode, Type>
+        {
+            [MessageCode.Login] = typeof(C2SLogin), [MessageCode.CreateRoom] = typeof(C2SCreateRoom), [MessageCode.JoinRoom] = typeof(C2SJoinRoom),
+            [MessageCode.DeskBreak] = typeof(C2SDeskBreak), [MessageCode.Interaction] = typeof(C2SInteraction), [MessageCode.BattleDetail] = typeof(C2SBattleDetail),
+            [MessageCode.BattleResult] = typeof(C2SBattleResult), [MessageCode.WUFUTip] = typeof(C2SWUFUTip), [MessageCode.GameEventCode_PHZ_Out] = typeof(C2SLHQOutCard),
+            [MessageCode.GameEventCode_PHZ_Chi] = typeof(C2SLHQChiGroup), [MessageCode.GameEventCode_PHZ_KaiPao] = typeof(C2SLHQKaiPao)
+        };
         private static readonly JsonSerializerOptions Json = new JsonSerializerOptions
         {
             PreferredObjectCreationHandling = JsonObjectCreationHandling.Populate,
             PropertyNameCaseInsensitive = true,
-            Converters = { new JsonStringEnumConverter() }
+            Converters = { new JsonStringEnumConverter() },
+            Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping
         };
         private TcpListener _listener;
         private int _nextId = 10001;
@@ -121,25 +131,40 @@ namespace GameServer
 
         private void Handle(Session session, MessageResponse request)
         {
-            Log("<- " + (session.Account?.Nickname ?? session.Ip) + " " + (MessageCode)request.MessageCode);
-            byte[] data = request.MessageData.Data;
-            void Reply(object payload, ErrorCode code = ErrorCode.Success, string message = null) => session.Send(request.MessageCode, request.Serial, code, message, payload);
-            switch ((MessageCode)request.MessageCode)
+            var code = (MessageCode)request.MessageCode;
+            Type type = Requests.GetValueOrDefault(code);
+            object body = type == null ? null : Model.Deserialize(new MemoryStream(request.MessageData.Data), null, type);
+            Log("<- " + (session.Account?.Nickname ?? session.Ip) + " " + code + (body == null ? "" : " " + JsonSerializer.Serialize(body, type, Json)));
+            void Reply(object payload, ErrorCode returnCode = ErrorCode.Success, string message = null) => session.Send(request.MessageCode, request.Serial, returnCode, message, payload);
+            Account account = session.Account;
+            switch (code)
             {
                 case MessageCode.Login:
-                    Login(session, Util.Deserialize<C2SLogin>(data), Reply);
+                    Login(session, (C2SLogin)body, Reply);
                     break;
-                case MessageCode.CreateRoom when session.Account != null:
-                    CreateRoom(session.Account, Util.Deserialize<C2SCreateRoom>(data), Reply);
+                case MessageCode.CreateRoom when account != null:
+                    CreateRoom(account, (C2SCreateRoom)body, Reply);
                     break;
-                case MessageCode.JoinRoom when session.Account != null:
-                    JoinRoom(session.Account, Util.Deserialize<C2SJoinRoom>(data), Reply);
+                case MessageCode.JoinRoom when account != null:
+                    JoinRoom(account, (C2SJoinRoom)body, Reply);
                     break;
-                case MessageCode.DeskBreak when session.Account?.RoomId > 0:
-                    Leave(session.Account, Util.Deserialize<C2SDeskBreak>(data).agree, Reply);
+                case MessageCode.DeskBreak when account?.RoomId > 0:
+                    Leave(account, ((C2SDeskBreak)body).agree, Reply);
                     break;
-                case MessageCode.GameEventCode_PHZ_Out when session.Account != null:
-                    OutCard(session.Account, Util.Deserialize<C2SLHQOutCard>(data), Reply);
+                case MessageCode.GameEventCode_PHZ_Out when account?.RoomId > 0:
+                    OutCard(account, (C2SLHQOutCard)body, Reply);
+                    break;
+                case MessageCode.Interaction when account?.RoomId > 0:
+                    var interaction = (C2SInteraction)body;
+                    Broadcast(_tables[account.RoomId], MessageCode.EventInteraction, new EventInteraction { seat = interaction.seat, type = interaction.type, para = interaction.para });
+                    Reply(null);
+                    break;
+                case MessageCode.GameEventCode_PHZ_Chi:
+                case MessageCode.GameEventCode_PHZ_Peng:
+                case MessageCode.GameEventCode_PHZ_GuoMsg:
+                case MessageCode.GameEventCode_PHZ_KaiPao:
+                case MessageCode.WUFUTip:
+                    Reply(null);
                     break;
                 case MessageCode.SystemMessage:
                     Reply(new S2CSystemMessage { message = SystemMessage });
