@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using PHZ;
 using Proto;
+using static Proto.LHQGame;
 
 namespace GameServer
 {
@@ -13,6 +14,10 @@ namespace GameServer
         public LHQOption Option;
         public Account[] Seats;
         public bool[] Offline, Back;
+        public bool?[] Votes;
+        public int Applicant;
+        public LHQResult Last;
+        public Record Record;
         public int[] Totals;
         public List<int>[] Hands;
         public List<int> Deck = new List<int>();
@@ -63,10 +68,10 @@ namespace GameServer
             }
             if (seat < 0) Sit(table, account, seat = Array.IndexOf(table.Seats, null));
             else if (table.Offline[seat]) Broadcast(table, MessageCode.EventPlayerState, new EventPlayerState { seat = seat }, seat);
-            table.Offline[seat] = false;
+            bool returning = !table.Begun && table.CurrentRound > 1 && !table.Back[seat];
+            (table.Offline[seat], table.Back[seat]) = (false, true);
             reply(new S2CJoinRoom { desk = Desk(table, seat) }, ErrorCode.Success, null);
-            if (!table.Begun && table.CurrentRound > 1 && !table.Back[seat]) Broadcast(table, MessageCode.EventPlayerReady, new EventPlayerReady { seat = seat, ready = true }, seat);
-            table.Back[seat] = true;
+            if (returning) Broadcast(table, MessageCode.EventPlayerReady, new EventPlayerReady { seat = seat, ready = true }, seat);
             if (!table.Begun && table.Back.All(back => back)) Deal(table);
         }
 
@@ -81,15 +86,59 @@ namespace GameServer
         {
             Table table = _tables[account.RoomId];
             int seat = Array.IndexOf(table.Seats, account);
-            if (table.Begun || table.CurrentRound > 1)
+            if (table.Begun || table.CurrentRound > 1 || agree >= 0)
             {
-                reply(null, ErrorCode.Fail, "游戏已开始，请发起解散");
+                Vote(table, seat, agree, reply);
                 return;
             }
             (table.Seats[seat], table.Back[seat], account.RoomId) = (null, false, 0);
             reply(null, ErrorCode.Success, null);
             Broadcast(table, MessageCode.EventPlayerLeave, new EventPlayerLeave { seat = seat }, seat);
             if (!table.Taken.Any()) _tables.Remove(table.Id);
+        }
+
+        private void Vote(Table table, int seat, int agree, Action<object, ErrorCode, string> reply)
+        {
+            if ((agree < 0) == (table.Votes != null))
+            {
+                reply(null, ErrorCode.Fail, agree < 0 ? "正在投票解散" : "没有解散投票");
+                return;
+            }
+            if (agree < 0) (table.Votes, table.Applicant) = (new bool?[table.People], seat);
+            table.Votes[seat] = agree != 0;
+            reply(null, ErrorCode.Success, null);
+            int state = table.Votes.Contains(false) ? 0 : table.Votes.All(vote => vote == true) ? 1 : 2;
+            foreach (int taken in table.Taken) table.Seats[taken].Session?.Send((int)MessageCode.EventDeskBreak, 0, ErrorCode.Success, null, new EventDeskBreak
+            {
+                title = table.Seats[table.Applicant].Nickname + "申请解散房间", result = string.Join("\n", Votes(table)), time = 60, select = table.Votes[taken] != null, state = state
+            });
+            if (state != 2) table.Votes = null;
+            if (state != 1) return;
+            var result = new LHQResult { id = table.Id, owner = table.Banker, thisround = table.CurrentRound, totalround = table.Rounds, resultType = gameResultType.RoomBreak, hupaiseat = -1, fangpaoseat = -1, option = table.Option };
+            result.players.AddRange(table.Taken.Select(taken => table.Last?.players.FirstOrDefault(player => player.seat == taken) ?? new LHQResultPlayer
+            {
+                seat = taken, id = table.Seats[taken].Id, nickname = table.Seats[taken].Nickname, headimgurl = table.Seats[taken].HeadUrl, sex = table.Seats[taken].Sex, totalscore = table.Totals[taken]
+            }));
+            result.players.ForEach(player => player.localScore = 0);
+            Broadcast(table, MessageCode.EventZPResult, new EventZPResult { lhqResult = result });
+            Finish(table, result);
+        }
+
+        private IEnumerable<string> Votes(Table table) => table.Taken.Select(taken => table.Seats[taken].Nickname + ": " + (table.Votes[taken] == null ? "等待选择" : table.Votes[taken] == true ? "同意" : "拒绝"));
+
+        private void Finish(Table table, LHQResult result)
+        {
+            Keep(table, result);
+            (table.Last, table.Begun, table.Back, table.Turn, table.LastSeat, table.LastCard, table.TakeCard) = (result, false, new bool[table.People], 0, -1, 0, 0);
+            result.players.ForEach(player => table.Totals[player.seat] = player.totalscore);
+            table.Deck.Clear();
+            if (result.thisround < result.totalround && result.resultType != gameResultType.RoomBreak)
+            {
+                table.CurrentRound = result.thisround + 1;
+                return;
+            }
+            foreach (int taken in table.Taken) table.Seats[taken].RoomId = 0;
+            _tables.Remove(table.Id);
         }
 
         private void Broadcast(Table table, MessageCode code, object message, int except = -1)
@@ -118,6 +167,12 @@ namespace GameServer
                 mocard = table.TakeCard, begin = table.Begun ? 1 : 0, gameType = gameType.LHQ, lhqGame = new LHQGame { option = table.Option }
             };
             desk.players.AddRange(table.Taken.Select(taken => Player(table, taken, taken == seat)));
+            if (table.Votes != null)
+            {
+                desk.deskbreak = new ZPDesk.DeskBreak { title = table.Seats[table.Applicant].Nickname + "申请解散房间", time = 60 };
+                desk.deskbreak.result.AddRange(Votes(table));
+                desk.deskbreak.noselectedseat.AddRange(table.Taken.Where(taken => table.Votes[taken] == null));
+            }
             return desk;
         }
 

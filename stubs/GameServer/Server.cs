@@ -166,6 +166,11 @@ namespace GameServer
                 case MessageCode.WUFUTip:
                     Reply(null);
                     break;
+                case MessageCode.Battles when account != null:
+                case MessageCode.BattleDetail when account != null:
+                case MessageCode.BattleResult when account != null:
+                    Records(account, code, body, Reply);
+                    break;
                 case MessageCode.SystemMessage:
                     Reply(new S2CSystemMessage { message = SystemMessage });
                     break;
@@ -223,6 +228,7 @@ namespace GameServer
             {
                 List<Session> targets = Targets(int.Parse(words[1]), words[2]);
                 targets.ForEach(session => session.Send((int)code, 0, ErrorCode.Success, null, message));
+                if (message is EventZPResult result && result.lhqResult != null && _tables.TryGetValue(int.Parse(words[1]), out Table table)) Finish(table, result.lhqResult);
                 return "pushed " + words[4] + " to " + targets.Count;
             }
         }
