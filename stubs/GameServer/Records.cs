@@ -10,6 +10,7 @@ namespace GameServer
     public class Record
     {
         public Battle Room;
+        public readonly HashSet<Account> Players = new HashSet<Account>();
         public readonly List<(Battle Round, LHQResult Result)> Rounds = new List<(Battle, LHQResult)>();
     }
 
@@ -35,6 +36,7 @@ namespace GameServer
         {
             if (table.Record == null) _records.Add(table.Record = new Record { Room = Battle(table.Id + "-" + DateTime.Now.Ticks, table.Id, Now(), 0, new PlayerScore[0]) });
             Record record = table.Record;
+            record.Players.UnionWith(table.Taken.Select(seat => table.Seats[seat]));
             string roundId = record.Room.id + "-" + result.thisround;
             record.Rounds.Add((Battle(roundId, table.Id, Now(), result.thisround, result.players.Select(player => new PlayerScore { id = player.id, name = player.nickname, score = player.localScore })), result));
             record.Room.round = record.Rounds.Count;
@@ -44,7 +46,7 @@ namespace GameServer
 
         private void Records(Account account, MessageCode code, object request, Action<object, ErrorCode, string> reply)
         {
-            List<Record> mine = _records.Where(record => record.Room.playerscore.Any(score => score.id == account.Id)).ToList();
+            List<Record> mine = _records.Where(record => record.Players.Contains(account)).ToList();
             switch (code)
             {
                 case MessageCode.Battles:

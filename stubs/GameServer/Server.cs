@@ -175,7 +175,7 @@ namespace GameServer
                     Reply(new S2CSystemMessage { message = SystemMessage });
                     break;
                 default:
-                    Reply(null, ErrorCode.Fail, "unknown request");
+                    Reply(null, ErrorCode.Fail, account == null ? "请先登录" : "unknown request");
                     break;
             }
         }
