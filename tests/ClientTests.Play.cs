@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using FairyGUI;
 using PHZ;
 using Proto;
@@ -133,12 +134,12 @@ public partial class ClientTests
         string outCard = Until("icon=ui://Card/b_card" + played);
         Push("all", "GameEventCode_PHZ_BadCard", "EventLHQBadCard", $"{{\"seat\":2,\"card\":{played}}}");
 
-        string discards = Until("GImage s_card" + played);
+        string discards = Until("GImage s_card" + played + "\n");
 
         Assert.Contains("Com_GetCard", Part(drawn, "player_info2"));
         Assert.Contains("tex_cardnum \"35\"", drawn);
         Assert.Contains("Com_OutCard", Part(outCard, "player_info2"));
-        Assert.Contains("s_card" + played, Part(Part(discards, "player_info2"), "area_chupai"));
+        Assert.Matches($"s_card{played}\\b", Part(Part(discards, "player_info2"), "area_chupai"));
     }
 
     [Fact]
@@ -184,11 +185,11 @@ public partial class ClientTests
         string table = Do("show");
 
         Assert.Equal(hand.OrderBy(card => card), Columns().SelectMany(column => column).OrderBy(card => card));
-        Assert.Equal(3, Part(Part(table, "player_info1"), "area_cp").Split("GImage s_card" + peng).Length - 1);
+        Assert.Equal(3, Regex.Matches(Part(Part(table, "player_info1"), "area_cp"), $"GImage s_card{peng}\\b").Count);
         Assert.Contains("tex_curhu \"1胡\"", Part(table, "player_info1"));
-        Assert.Contains("s_card" + pao, Part(Part(discarded, "player_info3"), "area_chupai"));
-        Assert.DoesNotContain("s_card" + pao, Part(Part(table, "player_info3"), "area_chupai"));
-        Assert.Equal(4, Part(Part(table, "player_info2"), "area_cp").Split("GImage s_card" + pao).Length - 1);
+        Assert.Matches($"s_card{pao}\\b", Part(Part(discarded, "player_info3"), "area_chupai"));
+        Assert.DoesNotMatch($"s_card{pao}\\b", Part(Part(table, "player_info3"), "area_chupai"));
+        Assert.Equal(4, Regex.Matches(Part(Part(table, "player_info2"), "area_cp"), $"GImage s_card{pao}\\b").Count);
         Assert.Contains("tex_huxi2 \"6胡\"", table);
     }
 

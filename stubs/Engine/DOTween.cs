@@ -16,7 +16,7 @@ public abstract class Tween
     static readonly List<Tween> active = new();
     internal float duration, elapsed, delay;
     internal Ease ease = Ease.OutQuad;
-    internal TweenCallback onComplete, onUpdate;
+    internal TweenCallback onComplete;
     bool killed, completed;
 
     public object target { get; set; }
@@ -54,13 +54,13 @@ public abstract class Tween
         elapsed += -delay;
         delay = 0;
         if (elapsed >= duration) { Finish(); return; }
-        Run(() => { Apply(Evaluate(ease, elapsed / duration)); onUpdate?.Invoke(); });
+        Run(() => { Apply(Evaluate(ease, elapsed / duration)); });
     }
 
     void Finish()
     {
         killed = completed = true;
-        Run(() => { Apply(Evaluate(ease, 1)); onUpdate?.Invoke(); onComplete?.Invoke(); });
+        Run(() => { Apply(Evaluate(ease, 1)); onComplete?.Invoke(); });
     }
 
     static void Run(Action action)
@@ -95,9 +95,7 @@ public sealed class Tweener : Tween
 public static class TweenSettingsExtensions
 {
     public static T SetEase<T>(this T tween, Ease ease) where T : Tween { tween.ease = ease; return tween; }
-    public static T SetDelay<T>(this T tween, float delay) where T : Tween { tween.delay = delay; return tween; }
     public static T OnComplete<T>(this T tween, TweenCallback action) where T : Tween { tween.onComplete = action; return tween; }
-    public static T OnUpdate<T>(this T tween, TweenCallback action) where T : Tween { tween.onUpdate = action; return tween; }
 }
 
 public static class DOVirtual

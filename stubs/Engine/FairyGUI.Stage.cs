@@ -170,14 +170,12 @@ public class GRoot : GComponent
 
     public static GRoot inst => instance ??= new GRoot();
     public bool modalWaiting => modalWaitPane?.parent == this;
-    public bool hasAnyPopup => popups.Any(popup => popup.parent == this);
 
     public void ShowWindow(Window win)
     {
         AddChild(win);
         if (modalWaiting) AddChild(modalWaitPane);
     }
-    public void HideWindow(Window win) => win.Hide();
     public void HideWindowImmediately(Window win) { if (win.parent == this) RemoveChild(win); }
 
     public void ShowModalWait()

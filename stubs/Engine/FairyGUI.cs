@@ -13,7 +13,6 @@ namespace FairyGUI;
 
 public delegate void EventCallback0();
 public delegate void EventCallback1(EventContext context);
-public delegate void ListItemRenderer(int index, GObject item);
 public delegate void PlayCompleteCallback();
 
 public enum ButtonMode { Common, Check, Radio }
@@ -138,7 +137,6 @@ public class GObject : EventDispatcher
     public GLoader asLoader => this as GLoader;
     public GList asList => this as GList;
     public GImage asImage => this as GImage;
-    public GGroup asGroup => this as GGroup;
     public GProgressBar asProgress => this as GProgressBar;
 
     public EventListener onClick => new EventListener(this, "onClick");
@@ -438,46 +436,8 @@ public class GProgressBar : GComponent
 
 public class GList : GComponent
 {
-    readonly Dictionary<string, Stack<GObject>> pool = new();
     public string defaultItem { get; set; }
-    public ListItemRenderer itemRenderer { get; set; }
     public EventListener onClickItem => new EventListener(this, "onClickItem");
-
-    public GObject GetFromPool(string url)
-    {
-        url ??= defaultItem;
-        return pool.TryGetValue(url ?? "", out var stack) && stack.Count > 0 ? stack.Pop() : UIPackage.CreateObjectFromURL(url);
-    }
-    public void ReturnToPool(GObject obj)
-    {
-        var key = obj.resourceURL ?? "";
-        if (!pool.TryGetValue(key, out var stack)) pool[key] = stack = new Stack<GObject>();
-        stack.Push(obj);
-    }
-    public GObject AddItemFromPool(string url = null) => AddChild(GetFromPool(url));
-    public void RemoveChildToPool(GObject child) { RemoveChild(child); ReturnToPool(child); }
-    public void RemoveChildrenToPool() { while (numChildren > 0) RemoveChildToPool(GetChildAt(numChildren - 1)); }
-
-    public int numItems
-    {
-        get => numChildren;
-        set
-        {
-            while (numChildren > value) RemoveChildToPool(GetChildAt(numChildren - 1));
-            while (numChildren < value) AddItemFromPool();
-            for (var i = 0; i < value; i++) itemRenderer?.Invoke(i, GetChildAt(i));
-        }
-    }
-
-    public int selectedIndex
-    {
-        get => children.FindIndex(child => child is GButton button && button.selected);
-        set { for (var i = 0; i < children.Count; i++) if (children[i] is GButton button) button.selected = i == value; }
-    }
-
-    internal void ClickItem(GObject item)
-    {
-        if (item is GButton) selectedIndex = GetChildIndex(item);
-        onClickItem.Call(item);
-    }
+    public GObject AddItemFromPool(string url = null) => AddChild(UIPackage.CreateObjectFromURL(url ?? defaultItem));
+    internal void ClickItem(GObject item) => onClickItem.Call(item);
 }

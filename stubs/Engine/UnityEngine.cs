@@ -16,7 +16,6 @@ namespace UnityEngine;
 public class Object
 {
     public virtual string name { get; set; }
-    public static void DontDestroyOnLoad(Object target) { }
     public override string ToString() => name;
 }
 
@@ -42,8 +41,6 @@ public sealed class GameObject : Object
         if (component is MonoBehaviour behaviour) PlayerLoop.Register(behaviour);
         return component;
     }
-    public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
-
     public void SendMessage(string methodName, object value = null)
     {
         var received = false;
@@ -65,7 +62,6 @@ public class Component : Object
 {
     public GameObject gameObject { get; internal set; }
     public override string name { get => gameObject?.name; set => gameObject.name = value; }
-    public T GetComponent<T>() => gameObject.GetComponent<T>();
 }
 
 public class MonoBehaviour : Component
@@ -81,7 +77,6 @@ public class MonoBehaviour : Component
     }
     public void StopCoroutine(IEnumerator routine) => PlayerLoop.StopCoroutines(coroutine => coroutine.owner == this && coroutine.routine == routine);
     public void StopCoroutine(Coroutine routine) => PlayerLoop.StopCoroutines(coroutine => coroutine == routine);
-    public void StopAllCoroutines() => PlayerLoop.StopCoroutines(coroutine => coroutine.owner == this);
 }
 
 public class YieldInstruction { }
@@ -154,7 +149,6 @@ public static class Time
     public static float timeScale { get; set; } = 1;
     public static float time { get; internal set; }
     public static int frameCount { get; internal set; }
-    public static float realtimeSinceStartup => (float)clock.Elapsed.TotalSeconds;
     internal static double Now => clock.Elapsed.TotalSeconds;
 }
 
@@ -333,8 +327,6 @@ public static class PlayerLoop
 public static class Debug
 {
     public static void Log(object message) => PlayerLoop.Print(message?.ToString() ?? "Null");
-    public static void LogFormat(string format, params object[] args) => Log(string.Format(format, args));
-    public static void LogWarning(object message) => Log("Warning: " + message);
     public static void LogError(object message) => Log("Error: " + message);
     public static void LogException(Exception exception) => Log("Exception: " + exception);
 }
@@ -359,7 +351,6 @@ public static class PlayerPrefs
     public static void SetInt(string key, int value) => SetString(key, value.ToString(CultureInfo.InvariantCulture));
     public static bool HasKey(string key) => Values.ContainsKey(key);
     public static void DeleteKey(string key) { Values.Remove(key); Save(); }
-    public static void DeleteAll() { Values.Clear(); Save(); }
     public static void Save() => File.WriteAllText(FilePath, JsonSerializer.Serialize(Values));
 }
 
@@ -370,8 +361,6 @@ public static class Application
     public static RuntimePlatform platform { get; set; } = Enum.TryParse(Environment.GetEnvironmentVariable("UNITY_PLATFORM"), out RuntimePlatform emulated) ? emulated
         : OperatingSystem.IsWindows() ? RuntimePlatform.WindowsPlayer : OperatingSystem.IsMacOS() ? RuntimePlatform.OSXPlayer : RuntimePlatform.LinuxPlayer;
     public static string persistentDataPath => Directory.CreateDirectory(Path.Combine(AppContext.BaseDirectory, "PersistentData")).FullName;
-    public static void Quit() { Debug.Log("Application: quit"); PlayerLoop.Quitting = true; }
-    public static void OpenURL(string url) => Debug.Log("Application: open URL " + url);
 }
 
 public struct Vector2 : IEquatable<Vector2>
@@ -496,16 +485,13 @@ public static class Microphone
 {
     static AudioClip recording;
     static double startTime;
-    static bool looping;
 
     public static string[] devices => new[] { "Stand-in Microphone" };
-    public static bool IsRecording(string deviceName) => recording != null;
 
     public static AudioClip Start(string deviceName, bool loop, int lengthSec, int frequency)
     {
         recording = new AudioClip { name = "Microphone", frequency = frequency, samples = lengthSec * frequency };
         startTime = Time.Now;
-        looping = loop;
         Debug.Log($"Microphone: recording from {deviceName ?? devices[0]}, {lengthSec} s at {frequency} Hz");
         return recording;
     }
@@ -515,12 +501,5 @@ public static class Microphone
         if (recording == null) return;
         Debug.Log($"Microphone: stopped after {Time.Now - startTime:F1} s");
         recording = null;
-    }
-
-    public static int GetPosition(string deviceName)
-    {
-        if (recording == null) return 0;
-        var position = (long)((Time.Now - startTime) * recording.frequency);
-        return (int)(looping ? position % Math.Max(1, recording.samples) : Math.Min(position, recording.samples));
     }
 }
