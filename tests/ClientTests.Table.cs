@@ -12,15 +12,20 @@ public partial class ClientTests
 
     static void PushTable(string to, string code, string type, string json) => Server.Command($"push {DataManager.CurrenRoom.Id} {to} {code} {type} {json}");
 
-    [Fact]
-    public void T10a_AFourSeatTableSeatsEveryoneInTheSlotsAfterTheirOwn()
+    static void DebugLogin(string name)
     {
         OpenLoginScreen(DebugModel.Debug);
         Do("click btn_connect");
         Until("GButton toggle");
         Do("click toggle");
-        Do("type tex_unionid back");
+        Do("type tex_unionid " + name);
         Do("click btn_login");
+    }
+
+    [Fact]
+    public void T10a_AFourSeatTableSeatsEveryoneInTheSlotsAfterTheirOwn()
+    {
+        DebugLogin("back");
         Until("btn_joinroom1");
         int room = Util.Deserialize<S2CCreateRoom>(East.Request(MessageCode.CreateRoom, new C2SCreateRoom { gameType = gameType.LHQ, round = 9, people = 4, lhqOption = new LHQOption { liuhudao = true } }).MessageData.Data).zpDesk.id;
         Do("click btn_joinroom1");
@@ -140,12 +145,7 @@ public partial class ClientTests
         var hand = DataManager.CurrenRoom.SelfPlayer.Cards.OrderBy(card => card).ToList();
         West.Request(MessageCode.DeskBreak, new C2SDeskBreak { agree = -1 });
 
-        OpenLoginScreen(DebugModel.Debug);
-        Do("click btn_connect");
-        Until("GButton toggle");
-        Do("click toggle");
-        Do("type tex_unionid back");
-        Do("click btn_login");
+        DebugLogin("back");
         string table = Until("handerGroup");
 
         Assert.Contains("Main_LiuHuZi_4 state=playing", table);
