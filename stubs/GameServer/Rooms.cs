@@ -82,7 +82,7 @@ namespace GameServer
             Broadcast(table, MessageCode.EventPlayerEnter, new EventPlayerEnter { player = Player(table, seat, false) }, seat);
         }
 
-        private void Leave(Account account, int agree, Action<object, ErrorCode, string> reply)
+        private void DeskBreak(Account account, int agree, Action<object, ErrorCode, string> reply)
         {
             Table table = _tables[account.RoomId];
             int seat = Array.IndexOf(table.Seats, account);

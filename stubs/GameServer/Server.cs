@@ -149,7 +149,7 @@ namespace GameServer
                     JoinRoom(account, (C2SJoinRoom)body, Reply);
                     break;
                 case MessageCode.DeskBreak when account?.RoomId > 0:
-                    Leave(account, ((C2SDeskBreak)body).agree, Reply);
+                    DeskBreak(account, ((C2SDeskBreak)body).agree, Reply);
                     break;
                 case MessageCode.GameEventCode_PHZ_Out when account?.RoomId > 0:
                     OutCard(account, (C2SLHQOutCard)body, Reply);
