@@ -115,4 +115,18 @@ public partial class ClientTests
         Assert.DoesNotContain("btn_exit", settings);
         Gone("Setting");
     }
+
+    [Fact]
+    public void T06h_ALostConnectionInTheLobbyReconnectsAndLogsInAgain()
+    {
+        EnterLobby("comeback");
+
+        Server.Stop();
+        Until("NetResetConnectWindow");
+        Server.Start();
+        string lobby = Gone("NetResetConnectWindow", 8) + Do("wait 0.3") + Do("show");
+
+        Assert.Contains("tex_name \"comeback\"", lobby);
+        Assert.Equal(2, Logged().Split("Login {\"unionid\":\"comeback\"").Length - 1);
+    }
 }

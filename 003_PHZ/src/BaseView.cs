@@ -45,6 +45,24 @@ namespace PHZ
 
         protected virtual void OnConnect(SocketCode code, NetClient client)
         {
+            if (code == SocketCode.DisconnectError && !GameApplication.Instance.isReConnect)
+            {
+                (_connectWin ??= new NetResetConnectWindow()).Show();
+                _beginLogin = false;
+                GameApplication.Instance.isReConnect = true;
+                GameApplication.Instance.InitGetSvr();
+            }
+            else if (code == SocketCode.ConnectionSuccess && ControllerManager.NetConnectNum > 0)
+            {
+                _connectWin?.Hide();
+                if (_beginLogin) return;
+                _beginLogin = true;
+                ControllerManager.GetController<LoginController>().Login((response, gameAction) =>
+                {
+                    if (gameAction == null) ViewManager.ChangeView(ViewManager.LobbyView);
+                    else ((MainView)ViewManager.ChangeView(ViewManager.MainView)).InitAction = gameAction;
+                });
+            }
         }
 
         protected virtual void OnUpdate(float deltaTime)
