@@ -14,8 +14,9 @@ public partial class ClientTests
     public void T11a_TheRoomListShowsTheUsersRoomsNewestFirst()
     {
         FourSeatRoom = DataManager.CurrenRoom.Id;
-        string players = string.Join(",", new[] { "east", "back1", "west", "north" }.Select((name, seat) => $"{{\"seat\":{seat},\"nickname\":\"{name}\",\"id\":{seat + 1},\"huData\":{{}},\"localScore\":{(seat == 0 ? 9 : -3)},\"totalscore\":{(seat == 0 ? 9 : -3)}}}"));
-        PushTable("all", "EventZPResult", "EventZPResult", $"{{\"lhqResult\":{{\"id\":{FourSeatRoom},\"thisround\":1,\"totalround\":9,\"hupaiseat\":-1,\"fangpaoseat\":-1,\"option\":{{\"liuhudao\":true}},\"players\":[{players}]}}}}");
+        string players = string.Join(",", new[] { "east", "back1", "west", "north" }.Select((name, seat) => $"{{\"seat\":{seat},\"nickname\":\"{name}\",\"id\":{seat + 1},\"huData\":{{{(seat == 0 ? "\"huType\":[9]" : "")}}},\"localScore\":{(seat == 0 ? 9 : -3)},\"totalscore\":{(seat == 0 ? 9 : -3)}}}"));
+        PushTable("all", "EventZPResult", "EventZPResult", $"{{\"lhqResult\":{{\"id\":{FourSeatRoom},\"thisround\":1,\"totalround\":9,\"hupaiseat\":0,\"fangpaoseat\":-1,\"option\":{{\"liuhudao\":true}},\"players\":[{players}]}}}}");
+        string drawn = Until("hufalg=huangzhuang");
         Do("click btn_aggree");
         East.Request(MessageCode.DeskBreak, new C2SDeskBreak { agree = 1 });
         North.Request(MessageCode.DeskBreak, new C2SDeskBreak { agree = 1 });
@@ -30,6 +31,8 @@ public partial class ClientTests
         string rooms = Until("GComponent Record c1=rooms");
 
         string[] items = Regex.Split(rooms, "Item Record_Item1").Skip(1).ToArray();
+        Assert.Contains("hufalg=huangzhuang", Part(drawn, "item1"));
+        Assert.Contains("details=0", drawn);
         Assert.Equal(2, items.Length);
         Assert.Contains("tex_index \"1\"", items[0]);
         Assert.Contains("tex_roomid \"" + FourSeatRoom + "\"", items[0]);
@@ -73,6 +76,7 @@ public partial class ClientTests
 
         Assert.Contains("tex_roominfo \"游戏号:" + FourSeatRoom, result);
         Assert.Contains("tex_name \"east\"", Part(result, "item1"));
+        Assert.Contains("tex_fen \"9\"", Part(result, "item1"));
         Assert.Contains("GComponent Record c1=rounds", Gone("GComponent BattleResult "));
         Assert.Equal(1, Count(Logged(), "<- east BattleResult"));
     }

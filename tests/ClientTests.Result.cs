@@ -7,7 +7,7 @@ public partial class ClientTests
     [Fact]
     public void T09a_TheRoundResultShowsHandsMeldsFlagsScoresAndTheRoom()
     {
-        string players = "{\"seat\":0,\"id\":1,\"nickname\":\"east\",\"cards\":[1,2,3,5,5],\"words\":[{\"cards\":[7,7,7],\"type\":\"Peng\"}],\"huData\":{\"score\":6,\"hucard\":5},\"localScore\":12,\"totalscore\":12,\"hupaicount\":1,\"jiepaocount\":1,\"jiafancount\":2},"
+        string players = "{\"seat\":0,\"id\":1,\"nickname\":\"east\",\"cards\":[1,2,3,5,5],\"words\":[{\"cards\":[7,7,7],\"type\":\"Peng\"}],\"huData\":{\"score\":6,\"hucard\":5,\"huType\":[2]},\"localScore\":12,\"totalscore\":12,\"hupaicount\":1,\"jiepaocount\":1,\"jiafancount\":2},"
             + "{\"seat\":1,\"nickname\":\"host\",\"cards\":[9,10],\"huData\":{},\"localScore\":-6,\"totalscore\":-6},{\"seat\":2,\"nickname\":\"west\",\"cards\":[11],\"huData\":{},\"localScore\":-6,\"totalscore\":-6,\"dianpaocount\":2}";
         Push("all", "EventZPResult", "EventZPResult", "{\"lhqResult\":{\"id\":" + OwnersRoom + ",\"owner\":0,\"leftcards\":[3,4],\"thisround\":1,\"totalround\":9,\"hupaiseat\":0,\"fangpaoseat\":2,\"resultType\":\"Normal\",\"option\":{\"liuhudao\":true},\"players\":[" + players + "]}}");
 
@@ -19,7 +19,8 @@ public partial class ClientTests
         Assert.Contains("tex_roominfo \"游戏号:" + OwnersRoom + "\\n六胡倒\\n局:1/9\"", result);
         Assert.Contains("GImage s_card3", result);
         Assert.Contains("hufalg=hutype", winner);
-        Assert.Contains("png_hufalg icon=ui://Common/huflaglfd_0", winner);
+        Assert.Contains("png_hufalg icon=ui://Common/huflaglfd_2", winner);
+        Assert.Contains("tex_hu \"6\"", winner);
         Assert.Contains("zhuang=banker", winner);
         Assert.Contains("GComponent result_peng", winner);
         Assert.Contains("GLoader 3 icon=ui://Card/b_card7", winner);
@@ -113,6 +114,30 @@ public partial class ClientTests
         Assert.Contains("dp=top", Part(summary, "result_item3"));
         Assert.Contains("tex_paonum \"2\"", Part(summary, "result_item3"));
         Assert.Contains("[Android] ShareImage(", share);
+        Assert.Contains("btn_crateroom1", Gone("Room_Result"));
+    }
+
+    [Fact]
+    public void T09f_ABreakUpInTheFirstRoundShowsTheResultAndTheSummary()
+    {
+        Seat south = new Seat("south"), tail = new Seat("tail");
+        int room = Util.Deserialize<S2CCreateRoom>(south.Request(MessageCode.CreateRoom, new C2SCreateRoom { gameType = gameType.LHQ, round = 9, people = 3, lhqOption = new LHQOption { liuhudao = true } }).MessageData.Data).zpDesk.id;
+        Do("click btn_joinroom1");
+        foreach (char digit in room.ToString()) Do("click btn_" + digit);
+        tail.Request(MessageCode.JoinRoom, new C2SJoinRoom { roomname = room.ToString() });
+        Until("handerGroup");
+        south.Request(MessageCode.DeskBreak, new C2SDeskBreak { agree = -1 });
+        Until("GComponent Room_break state=choose");
+        Do("click btn_aggree");
+        tail.Request(MessageCode.DeskBreak, new C2SDeskBreak { agree = 1 });
+
+        string result = Until("GComponent BattleResult");
+        Do("click BattleResult/btn_ok");
+        string summary = Until("GComponent Room_Result");
+        Do("click Room_Result/btn_close");
+
+        Assert.Contains("tex_fen \"0\"", Part(result, "item1"));
+        Assert.Contains("tex_name \"south\"", Part(summary, "result_item1"));
         Assert.Contains("btn_crateroom1", Gone("Room_Result"));
     }
 }

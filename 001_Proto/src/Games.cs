@@ -54,6 +54,15 @@ namespace Proto {
         }
         [ProtoContract(Name = @"eLHQHuType")]
         public enum eLHQHuType {
+            [ProtoEnum(Name = @"PingHu", Value = 1)] PingHu = 1,
+            [ProtoEnum(Name = @"ZiMo", Value = 2)] ZiMo = 2,
+            [ProtoEnum(Name = @"TianHu", Value = 3)] TianHu = 3,
+            [ProtoEnum(Name = @"DiHu", Value = 4)] DiHu = 4,
+            [ProtoEnum(Name = @"HongHu", Value = 5)] HongHu = 5,
+            [ProtoEnum(Name = @"HeiHu", Value = 6)] HeiHu = 6,
+            [ProtoEnum(Name = @"DianHu", Value = 7)] DianHu = 7,
+            [ProtoEnum(Name = @"HaiDiHu", Value = 8)] HaiDiHu = 8,
+            [ProtoEnum(Name = @"Huangzhuang", Value = 9)] Huangzhuang = 9,
         }
         [Serializable, ProtoContract(Name = @"LHQHuData")]
         public class LHQHuData : IExtensible {

@@ -281,7 +281,7 @@ public class GComponent : GObject
 
     public override void Dispose()
     {
-        foreach (var child in children.ToArray()) child.Dispose();
+        foreach (var child in children.ToArray()) { child.parent = null; child.Dispose(); }
         base.Dispose();
     }
 

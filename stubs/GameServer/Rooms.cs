@@ -115,9 +115,9 @@ namespace GameServer
             if (state != 2) table.Votes = null;
             if (state != 1) return;
             var result = new LHQResult { id = table.Id, owner = table.Banker, thisround = table.CurrentRound, totalround = table.Rounds, resultType = gameResultType.RoomBreak, hupaiseat = -1, fangpaoseat = -1, option = table.Option };
-            result.players.AddRange(table.Taken.Select(taken => table.Last?.players.FirstOrDefault(player => player.seat == taken) ?? new LHQResultPlayer
+            result.players.AddRange(table.Taken.Select(taken => table.Last?.players.FirstOrDefault(player => player.seat == taken) is LHQResultPlayer kept ? (LHQResultPlayer)Model.DeepClone(kept) : new LHQResultPlayer
             {
-                seat = taken, id = table.Seats[taken].Id, nickname = table.Seats[taken].Nickname, headimgurl = table.Seats[taken].HeadUrl, sex = table.Seats[taken].Sex, totalscore = table.Totals[taken]
+                seat = taken, id = table.Seats[taken].Id, nickname = table.Seats[taken].Nickname, headimgurl = table.Seats[taken].HeadUrl, sex = table.Seats[taken].Sex, totalscore = table.Totals[taken], huData = new LHQHuData()
             }));
             result.players.ForEach(player => player.localScore = 0);
             Broadcast(table, MessageCode.EventZPResult, new EventZPResult { lhqResult = result });
