@@ -111,7 +111,7 @@ public partial class ClientTests
         Drag(Columns().Count - 1, 0, 200, -150);
         Until("该牌已有玩家偎,打出该牌后将不能进牌,是否打出?");
         Do("click btn_ok");
-        Do("wait 0.3");
+        Until("Com_OutCard icon=ui://Card/b_card" + weid + "\n  PlayerView player_info2");
         int afterPlay = Hand;
         Drag(0, 0, 200, -150);
         Do("wait 0.3");
@@ -122,7 +122,7 @@ public partial class ClientTests
         Assert.Equal(count - 1, Columns().Sum(column => column.Count));
         string log = Logged();
         Assert.True(log.IndexOf($"<- host GameEventCode_PHZ_KaiPao {{\"card\":{weid}}}") < log.IndexOf($"<- host GameEventCode_PHZ_Out {{\"card\":{weid}}}"));
-        Assert.DoesNotContain($"GameEventCode_PHZ_Out {{\"card\":{forbidden}}}", log.Replace($"GameEventCode_PHZ_Out {{\"card\":{weid}}}", ""));
+        Assert.DoesNotContain($"<- host GameEventCode_PHZ_Out {{\"card\":{forbidden}}}", log.Replace($"<- host GameEventCode_PHZ_Out {{\"card\":{weid}}}", ""));
     }
 
     [Fact]
@@ -131,21 +131,20 @@ public partial class ClientTests
         string drawn = Until("Com_GetCard");
         int played = West.Push<EventSendCards>(MessageCode.EventSendCards).handCards[0];
         West.Request(MessageCode.GameEventCode_PHZ_Out, new C2SLHQOutCard { card = played });
-        string outCard = Until("icon=ui://Card/b_card" + played);
+        Until("Com_OutCard icon=ui://Card/b_card" + played + "\n  PlayerView player_info3");
         Push("all", "GameEventCode_PHZ_BadCard", "EventLHQBadCard", $"{{\"seat\":2,\"card\":{played}}}");
 
         string discards = Until("GImage s_card" + played + "\n");
 
         Assert.Contains("Com_GetCard", Part(drawn, "player_info2"));
         Assert.Contains("tex_cardnum \"35\"", drawn);
-        Assert.Contains("Com_OutCard", Part(outCard, "player_info2"));
         Assert.Matches($"s_card{played}\\b", Part(Part(discards, "player_info2"), "area_chupai"));
     }
 
     [Fact]
     public void T08f_TheOptionBarPassesPengsAndChisWithTheChosenCompareWords()
     {
-        string tip = "{\"seat\":1,\"canChi\":1,\"canpeng\":1,\"chiword\":[{\"cards\":[1,2,3],\"mark\":\"a\"},{\"cards\":[2,3,4],\"mark\":\"b\"}],\"fangwords1\":[{\"cards\":[1,11,11],\"mark\":\"a\"}]}";
+        string tip = "{\"seat\":1,\"canChi\":3,\"canpeng\":1,\"chiword\":[{\"cards\":[1,2,3],\"mark\":\"a\"},{\"cards\":[2,3,4],\"mark\":\"b\"}],\"fangwords1\":[{\"cards\":[1,11,11],\"mark\":\"a\"}]}";
         Push("1", "GameEventCode_PHZ_PengChiTip", "EventLHQPengChiTip", tip);
         Until("Pop_option");
         Do("click btn_sp");
@@ -164,7 +163,7 @@ public partial class ClientTests
         Assert.Contains("\"吃\"", chi);
         Assert.Contains("<- host GameEventCode_PHZ_GuoMsg", Logged());
         Assert.Contains("<- host GameEventCode_PHZ_Peng", Logged());
-        Assert.Contains("<- host GameEventCode_PHZ_Chi {\"card\":0,\"word\":{\"cards\":[1,2,3],\"type\":\"Chi\",\"mark\":\"\"},\"fangwords1\":{\"cards\":[1,11,11],\"type\":\"Chi\",\"mark\":\"\"},\"fangwords2\":null}", Logged());
+        Assert.Contains("<- host GameEventCode_PHZ_Chi {\"card\":3,\"word\":{\"cards\":[1,2,3],\"type\":\"Chi\",\"mark\":\"\"},\"fangwords1\":{\"cards\":[1,11,11],\"type\":\"Chi\",\"mark\":\"\"},\"fangwords2\":null}", Logged());
         Gone("Pop_option");
     }
 }

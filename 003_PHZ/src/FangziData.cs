@@ -47,9 +47,9 @@ namespace PHZ
         public List<FZWord> MainWords = new List<FZWord>(), paoWords = new List<FZWord>(), TiWords = new List<FZWord>();
         public List<List<FZWord>> WordsList = new List<List<FZWord>>();
 
-        public void Add(FZTipType type, int count)
+        public void Add(FZTipType type, int card)
         {
-            if (count > 0) TipList.Add(new TipData { Type = type });
+            if (card > 0) TipList.Add(new TipData { Type = type, Card = card });
         }
     }
 }

@@ -220,7 +220,7 @@ namespace GameServer
             }
             reply(null, ErrorCode.Success, null);
             (table.LastSeat, table.LastCard, table.TakeCard) = (seat, request.card, 0);
-            Broadcast(table, MessageCode.EventOutCard, new EventOutCard { seat = seat, card = request.card }, seat);
+            Broadcast(table, MessageCode.EventOutCard, new EventOutCard { seat = seat, card = request.card });
             int next = (seat + 1) % table.People;
             List<int> drawn = Draw(table, 1);
             if (drawn.Count > 0)
