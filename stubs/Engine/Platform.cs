@@ -37,7 +37,7 @@ namespace WeChat
             ["unionid"] = "u" + openid,
             ["nickname"] = "wx_" + openid,
             ["sex"] = 1L,
-            ["headimgurl"] = string.Empty,
+            ["headimgurl"] = Environment.GetEnvironmentVariable("WECHAT_HEADIMGURL") ?? string.Empty,
             ["city"] = string.Empty
         };
     }

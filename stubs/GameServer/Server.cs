@@ -77,7 +77,17 @@ namespace GameServer
             var server = new Server(int.Parse(args[0]));
             server.Start();
             Console.WriteLine("game server on 127.0.0.1:" + args[0]);
-            for (string line; (line = Console.ReadLine()) != null;) Console.WriteLine(server.Command(line));
+            for (string line; (line = Console.ReadLine()) != null;)
+            {
+                try
+                {
+                    Console.WriteLine(server.Command(line));
+                }
+                catch (Exception exception)
+                {
+                    Console.WriteLine("error: " + exception.Message);
+                }
+            }
             Thread.Sleep(Timeout.Infinite);
         }
 
