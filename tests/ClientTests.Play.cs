@@ -128,17 +128,15 @@ public partial class ClientTests
     [Fact]
     public void T08e_DrawnPlayedAndDiscardedCardsShowAtTheirSeat()
     {
-        string drawn = Until("Com_GetCard");
+        string drawn = Until(screen => Part(screen, "player_info2").Contains("Com_GetCard"));
         int played = West.Push<EventSendCards>(MessageCode.EventSendCards).handCards[0];
         West.Request(MessageCode.GameEventCode_PHZ_Out, new C2SLHQOutCard { card = played });
         Until("Com_OutCard icon=ui://Card/b_card" + played + "\n  PlayerView player_info3");
         Push("all", "GameEventCode_PHZ_BadCard", "EventLHQBadCard", $"{{\"seat\":2,\"card\":{played}}}");
 
-        string discards = Until("GImage s_card" + played + "\n");
+        Until(screen => Regex.IsMatch(Part(Part(screen, "player_info2"), "area_chupai"), $"s_card{played}\\b"));
 
-        Assert.Contains("Com_GetCard", Part(drawn, "player_info2"));
         Assert.Contains("tex_cardnum \"35\"", drawn);
-        Assert.Matches($"s_card{played}\\b", Part(Part(discards, "player_info2"), "area_chupai"));
     }
 
     [Fact]

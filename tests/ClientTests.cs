@@ -47,11 +47,14 @@ public partial class ClientTests
 
     static string Do(string command) => PlayerLoop.Execute(command);
 
-    static string Until(string expected, double seconds = 5)
+    static string Until(string expected, double seconds = 5) => Until(screen => screen.Contains(expected), seconds);
+
+    static string Until(Func<string, bool> done, double seconds = 5)
     {
-        string screen = "";
-        for (DateTime end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end && !screen.Contains(expected);) screen = Do("wait 0.1") + Do("show");
-        Assert.True(screen.Contains(expected), screen);
+        string screen;
+        DateTime end = DateTime.Now.AddSeconds(seconds);
+        do screen = Do("wait 0.1") + Do("show"); while (DateTime.Now < end && !done(screen));
+        Assert.True(done(screen), screen);
         return screen;
     }
 
