@@ -139,9 +139,9 @@ namespace PHZ
                         if (result.HuData != null)
                         {
                             _view.GetChild("txt3").text = result.HuData.Difen.ToString();
-                            // A Beishu of 10000 is shown as the room's fengding value instead of
-                            // the number.
-                            _view.GetChild("txt4").text = result.HuData.Beishu != 10000 ? result.HuData.Beishu.ToString() : DataManager.CurrenRoom.whzOption.fengding.ToString();
+                            // A Beishu of 10000 is shown as the fengding value of the variant's
+                            // option block instead of the number.
+                            _view.GetChild("txt4").text = result.HuData.Beishu != 10000 ? result.HuData.Beishu.ToString() : (ControllerManager.GType == GameType.LX_WanHuZi ? DataManager.CurrenRoom.lxOption : DataManager.CurrenRoom.whzOption).fengding.ToString();
                         }
                     }
                 }

@@ -500,9 +500,9 @@ namespace PHZ
                     gg = UIPackage.CreateObject("Common", "result_hutake_card").asButton;
                     gg.SetPivot(0.5f, 0.5f, true);
                     gg.touchable = false;
-                    // The pivot is at the centre, so x is advanced before placing the card; the -5
-                    // makes it overlap slightly with the last meld.
-                    xx += gg.width - 5; 
+                    // The pivot is at the centre, so x is advanced by half a card before placing it;
+                    // the -5 makes it overlap slightly with the last meld.
+                    xx += gg.width / 2 - 5; 
                     gg.icon = UIPackage.GetItemURL("Card", "b_card" + hudata.Card);
                     gg.SetXY(xx, _card_group.height / 2);
                     _card_group.AddChild(gg);

@@ -24,7 +24,7 @@ namespace PHZ
 			_png_head = _mask.GetChild("png_head").asLoader;
 
 			onClick.Add (() => {
-				if(!_onclick)
+				if(!_onclick || _user == null)
 				{
 					return;
 				}
@@ -56,8 +56,9 @@ namespace PHZ
 				_user = user;
 				HeadLoad.LoadHead(user.HeadUrl,
 					(Texture tex) => {
-						// A failed load leaves the current image in place.
-						if (tex == null) {
+						// A failed load, or one for a user no longer shown, leaves the current image in
+						// place.
+						if (tex == null || _user != user) {
 							return;
 						}
 						_png_head.texture = new NTexture (tex);

@@ -1302,9 +1302,7 @@ namespace PHZ {
 		}
 
 		void OnHuCardAction(DSEvent evt) {
-			if(_chipeng_tip != null) {
-				_chipeng_tip.Dispose();
-			}
+			__CloseTip();
 			// Event queue held for 3 seconds by RunHuCard so the win animation plays before the
 			// result.
 			_popEvent = false;

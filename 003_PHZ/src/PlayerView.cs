@@ -302,6 +302,7 @@ namespace PHZ
             if (_outPai != null)
             {
                 _outPai.Dispose();
+                _outPai = null;
             }
         }
 
@@ -532,11 +533,15 @@ namespace PHZ
                 _ctr_offline.selectedIndex = player.LineState == OnlineState.Offline ? 1 : 0;
             }
 
-            // The banker mark is never set back to 0 here, so a panel reused for another player
-            // can keep a stale mark. A value above 1 overrides it with the repeat-banker state.
+            // The banker mark follows the room's banker seat. A value above 1 overrides it with
+            // the repeat-banker state.
             if (DataManager.CurrenRoom.BankerSeat == player.Seat)
             {
                 this._ctr_zhuang.selectedIndex = 1;
+            }
+            else
+            {
+                this._ctr_zhuang.selectedIndex = 0;
             }
 
             if (player.ZhongZhuangNum > 1)
@@ -613,10 +618,15 @@ namespace PHZ
             }
 
             MainView view = ViewManager.GetView<MainView>(ViewType.GameMainView);
-            // Each call starts its own hide timer, so an earlier timer can hide a newer emote
-            // early.
-            view.StartCoroutine(WaitBiaoqing());
+            // Each call replaces the hide timer of the emote before it.
+            if (_waitBiaoqing != null)
+            {
+                view.StopCoroutine(_waitBiaoqing);
+            }
+            view.StartCoroutine(_waitBiaoqing = WaitBiaoqing());
         }
+
+        IEnumerator _waitBiaoqing;
 
         IEnumerator WaitBiaoqing()
         {

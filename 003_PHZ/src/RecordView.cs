@@ -93,7 +93,7 @@ namespace PHZ
 
         void __FillRoomResultList(MRecord r, List<MBattle> _list)
         {
-            _lt_plist1.RemoveChildren();
+            _lt_plist1.RemoveChildren(0, -1, true);
             _room = true;
             _ctr_c1.selectedIndex = 1;
             for (int i = 0; i < _list.Count; i++)
