@@ -8,204 +8,149 @@ public sealed partial class ProtobufSerializer : TypeModel
 {
     #region Read/Write methods
 
-    private static void Write(Battle a, ProtoWriter b)
+    private static void Write(Battle obj, ProtoWriter dest)
     {
         // Only the exact type is handled; a subclass would have fields this writer cannot emit, so
         // it is rejected up front.
-        if((object)a.GetType()!= typeof(Battle)) ThrowUnexpectedSubtype(typeof(Battle), a.GetType());
+        if(obj.GetType()!= typeof(Battle)) ThrowUnexpectedSubtype(typeof(Battle), obj.GetType());
         
         // Zero is the proto default and is omitted from the output; a reader then leaves roomname
         // at its default, so 0 round-trips without bytes.
-        int num = a.roomname;
         // optional int32 roomname = 1 [default = 0];
         
-        if (num != 0)
+        if (obj.roomname != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-            ProtoWriter.WriteInt32(num, b);
-        }
-        else
-        {
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(obj.roomname, dest);
         }
 
-        string str = a.battletime;
         // Both null and an empty string are skipped, so after reading, an empty battletime and a
         // missing one cannot be told apart.
-        if (str == null) 
-        {
-        }
-        else if (str != "")
+        if (!string.IsNullOrEmpty(obj.battletime))
         {
 
             // optional string battletime = 2 [default = ""];
 
-            ProtoWriter.WriteFieldHeader(2, WireType.String, b);
-            ProtoWriter.WriteString(str, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+            ProtoWriter.WriteString(obj.battletime, dest);
         }
-        else
+        if (obj.round != 0)
         {
-        }
-        int round = a.round;
-        if (round != 0)
-        {
-            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-            ProtoWriter.WriteInt32(round, b);
-        }
-        else
-        {
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(obj.round, dest);
         }
         // A null list and an empty list both produce no field 4 entries.
-        List<PlayerScore> list = a.playerscore;
-        if (list == null)
+        if (obj.playerscore != null)
         {
-        }
-        else
-        {
-            using(List<PlayerScore>.Enumerator enumerator = list.GetEnumerator())
+            foreach (PlayerScore current in obj.playerscore)
             {
-                while(enumerator.MoveNext())
-                {
-                    PlayerScore current = enumerator.Current;
-                    // Each score is a length-prefixed sub-message under the same field number;
-                    // StartSubItem and EndSubItem must bracket the nested Write so the length is
-                    // patched correctly.
-                    ProtoWriter.WriteFieldHeader(4, WireType.String, b);
-                    SubItemToken token = ProtoWriter.StartSubItem(current, b);
-                    Write(current, b);
-                    ProtoWriter.EndSubItem(token, b);
-                }
+                // Each score is a length-prefixed sub-message under the same field number;
+                // StartSubItem and EndSubItem must bracket the nested Write so the length is
+                // patched correctly.
+                ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
+                SubItemToken token = ProtoWriter.StartSubItem(current, dest);
+                Write(current, dest);
+                ProtoWriter.EndSubItem(token, dest);
             }
         }
-        string str2 = a.id;
-        if (str2 == null)
+        if (!string.IsNullOrEmpty(obj.id))
         {
+            ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
+            ProtoWriter.WriteString(obj.id, dest);
         }
-        else if (str2 != "")
-        {
-            ProtoWriter.WriteFieldHeader(5, WireType.String, b);
-            ProtoWriter.WriteString(str2, b);
-        }
-        else
-        {
-        }
-        gameType type = a.gameType;
+        gameType type = obj.gameType;
         // PHZ is the proto default and is skipped on the wire, so a reader that sees no field 6
         // keeps PHZ; the PHZ case below therefore never runs here.
         if (type != gameType.PHZ)
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
             // Wire values are not contiguous: 0 to 3 for the first four variants, then 11 to 14. These numbers must match the mapping in Read exactly or records will decode as
             // the wrong variant.
             switch (type)
             {
                 case gameType.PHZ:
-                    ProtoWriter.WriteInt32(0, b);
+                    ProtoWriter.WriteInt32(0, dest);
                     break;
                 case gameType.WHZ:
-                    ProtoWriter.WriteInt32(1, b);
+                    ProtoWriter.WriteInt32(1, dest);
                     break;
                 case gameType.LHQ:
-                    ProtoWriter.WriteInt32(2, b);
+                    ProtoWriter.WriteInt32(2, dest);
                     break;
                 case gameType.PDK:
-                    ProtoWriter.WriteInt32(3, b);
+                    ProtoWriter.WriteInt32(3, dest);
                     break;
                 case gameType.ZZMJ:
-                    ProtoWriter.WriteInt32(11, b);
+                    ProtoWriter.WriteInt32(11, dest);
                     break;
                 case gameType.CSMJ:
-                    ProtoWriter.WriteInt32(12, b);
+                    ProtoWriter.WriteInt32(12, dest);
                     break;
                 case gameType.DPHZ13:
-                    ProtoWriter.WriteInt32(13, b);
+                    ProtoWriter.WriteInt32(13, dest);
                     break;
                 case gameType.TDK:
-                    ProtoWriter.WriteInt32(14, b);
+                    ProtoWriter.WriteInt32(14, dest);
                     break;
                 default:
                     // Any enum value without a wire mapping fails the write rather than emitting
                     // an unknown number.
-                    ProtoWriter.ThrowEnumException(b, type);
+                    ProtoWriter.ThrowEnumException(dest, type);
                     break;
             }
         }
-        else
-        {
-        }
         // Unknown fields kept from an earlier read are written back last, so data from newer
         // schemas is not lost on a round trip.
-        ProtoWriter.AppendExtensionData(a, b);
+        ProtoWriter.AppendExtensionData(obj, dest);
     }
 
-    private static Battle Read(Battle instance, ProtoReader b)
+    private static Battle Read(Battle instance, ProtoReader source)
     {
         // Holds the last decoded variant; it starts at the enum default and is only overwritten
         // when field 6 appears.
         gameType gameType = default(gameType);
-        int type;
+        int fieldNumber;
         // ReadFieldHeader returns 0 at the end of the current message or sub-item, which ends the
         // loop.
-        while ((type = b.ReadFieldHeader()) > 0)
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            if (type != 1)
-            {
-            }
-            else
+            if (fieldNumber == 1)
             {
                 // The instance is created lazily on the first field and registered with NoteObject
                 // so reference tracking sees it before its members are filled.
-                if((object)instance== null)
+                if (instance == null)
                 {
-                    Battle a = new Battle();
-                    ProtoReader.NoteObject(a, b);
-                    instance = a;
+                    ProtoReader.NoteObject(instance = new Battle(), source);
                 }
-                int num = b.ReadInt32();
-                instance.roomname = num;
+                instance.roomname = source.ReadInt32();
                 continue;
             }
-            if (type != 2)
+            if (fieldNumber == 2)
             {
-            }
-            else
-            {
-                if ((object)instance == null)
+                if (instance == null)
                 {
-                    Battle a = new Battle();
-                    ProtoReader.NoteObject(a, b);
-                    instance = a;
+                    ProtoReader.NoteObject(instance = new Battle(), source);
                 }
-                string str = b.ReadString();
+                string str = source.ReadString();
                 // A null string would overwrite the existing value, so only non-null strings are
                 // assigned.
                 if(str!=null)instance.battletime = str;
                 continue;
             }
-            if (type !=3)
+            if (fieldNumber == 3)
             {
-            }
-            else
-            {
-                if ((object)instance == null)
+                if (instance == null)
                 {
-                    Battle a = new Battle();
-                    ProtoReader.NoteObject(a, b);
-                    instance = a;
+                    ProtoReader.NoteObject(instance = new Battle(), source);
                 }
-                int num = b.ReadInt32();
-                instance.round = num;
+                instance.round = source.ReadInt32();
                 continue;
             }
-            if (type !=4)
+            if (fieldNumber == 4)
             {
-            }
-            else
-            {
-                if((object)instance == null)
+                if (instance == null)
                 {
-                    Battle a = new Battle();
-                    ProtoReader.NoteObject(a, b);
-                    instance = a;
+                    ProtoReader.NoteObject(instance = new Battle(), source);
                 }
                 List<PlayerScore> list = instance.playerscore;
                 // The list is read back from the instance but a newly created list is never
@@ -216,48 +161,37 @@ public sealed partial class ProtobufSerializer : TypeModel
                 // The field number is captured so consecutive entries with the same header are
                 // read in one pass; TryReadFieldHeader only consumes the next header when it
                 // matches.
-                type = b.FieldNumber;
+                fieldNumber = source.FieldNumber;
                 do
                 {
-                    List<PlayerScore> obj = list;
-                    SubItemToken token = ProtoReader.StartSubItem(b);
-                    PlayerScore item = Read((PlayerScore)null, b);
-                    ProtoReader.EndSubItem(token, b);
-                    obj.Add(item);
+                    SubItemToken token = ProtoReader.StartSubItem(source);
+                    PlayerScore item = Read((PlayerScore)null, source);
+                    ProtoReader.EndSubItem(token, source);
+                    list.Add(item);
                 }
-                while(b.TryReadFieldHeader(type));
+                while(source.TryReadFieldHeader(fieldNumber));
                 continue;
             }
-            if (type != 5)
+            if (fieldNumber == 5)
             {
-            }
-            else
-            {
-                if ((object)instance == null)
+                if (instance == null)
                 {
-                    Battle battle = new Battle();
-                    ProtoReader.NoteObject(battle, b);
-                    instance = battle;
+                    ProtoReader.NoteObject(instance = new Battle(), source);
                 }
-                string str2 = b.ReadString();
-                if (str2 != null)
+                string str = source.ReadString();
+                if (str != null)
                 {
-                    instance.id = str2;
+                    instance.id = str;
                 }
                 continue;
             }
-            if(type != 6)
+            if (fieldNumber == 6)
             {
-            }
-            else
-            {
-                if((object)instance == null)
+                if (instance == null)
                 {
-                    Battle battle = new Battle();
-                    ProtoReader.NoteObject(battle, b);
-                    instance = battle;
+                    ProtoReader.NoteObject(instance = new Battle(), source);
                 }
-                int num = b.ReadInt32();
+                int num = source.ReadInt32();
                 // Inverse of the mapping in Write; for example wire value 11 becomes ZZMJ and 4 to
                 // 10 are rejected.
                 switch (num)
@@ -289,7 +223,7 @@ public sealed partial class ProtobufSerializer : TypeModel
                     default:
                         // An unknown number raises an error instead of silently keeping the
                         // previous variant.
-                        b.ThrowEnumException(typeof(gameType), num);
+                        source.ThrowEnumException(typeof(gameType), num);
                         break;
                 }
                 instance.gameType = gameType;
@@ -297,131 +231,88 @@ public sealed partial class ProtobufSerializer : TypeModel
             }
             // Any field number not handled above is stored as extension data rather than
             // discarded.
-            if((object)instance == null)
+            if (instance == null)
             {
-                Battle battle = new Battle();
-                ProtoReader.NoteObject(battle, b);
-                instance = battle;
+                ProtoReader.NoteObject(instance = new Battle(), source);
             }
-            b.AppendExtensionData(instance);
+            source.AppendExtensionData(instance);
         }
         // An empty message still yields a new default instance instead of null.
-        if((object)instance == null)
+        if (instance == null)
         {
-            Battle battle = new Battle();
-            ProtoReader.NoteObject(battle, b);
-            instance = battle;
+            ProtoReader.NoteObject(instance = new Battle(), source);
         }
         return instance;
     }
 
-    private static void Write(BattleAction a, ProtoWriter b)
+    private static void Write(BattleAction obj, ProtoWriter dest)
     {
-        if((object)a.GetType() != typeof(BattleAction)) ThrowUnexpectedSubtype(typeof(BattleAction), a.GetType());
+        if(obj.GetType() != typeof(BattleAction)) ThrowUnexpectedSubtype(typeof(BattleAction), obj.GetType());
 
-        int num = a.curseat;
         // optional int32 curseat = 1 [default = 0];
 
-        if (num != 0)
+        if (obj.curseat != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-            ProtoWriter.WriteInt32(num, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(obj.curseat, dest);
         }
-        else
+        if (obj.cardinfo != null)
         {
-        }
-        List<BattleAction.CardInfo> list = a.cardinfo;
-        if(list==null)
-        {
-        }
-        else
-        {
-            using(List<BattleAction.CardInfo>.Enumerator enumerator = list.GetEnumerator())
+            foreach (BattleAction.CardInfo current in obj.cardinfo)
             {
-                while(enumerator.MoveNext())
-                {
-                    BattleAction.CardInfo current = enumerator.Current;
-                    ProtoWriter.WriteFieldHeader(2, WireType.String, b);
-                    SubItemToken token = ProtoWriter.StartSubItem(current, b);
-                    Write(current, b);
-                    ProtoWriter.EndSubItem(token, b);
-                }
+                ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+                SubItemToken token = ProtoWriter.StartSubItem(current, dest);
+                Write(current, dest);
+                ProtoWriter.EndSubItem(token, dest);
             }
         }
 
-        int num2 = a.actionCard;
-        if (num2 != 0)
+        if (obj.actionCard != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-            ProtoWriter.WriteInt32(num2, b);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(obj.actionCard, dest);
         }
-        else
+        if (obj.type != 0)
         {
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(obj.type, dest);
         }
-        int num3 = a.type;
-        if (num3 != 0)
+        if (obj.leftcount != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
-            ProtoWriter.WriteInt32(num3, b);
-        }
-        else
-        {
-        }
-        int num4 = a.leftcount;
-        if (num4 != 0)
-        {
-            ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
-            ProtoWriter.WriteInt32(num4, b);
-        }
-        else
-        {
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(obj.leftcount, dest);
         }
         // The desk-break record is written only when present; absence leaves the reader's value
         // untouched.
-        Proto.ZPDesk.DeskBreak deskBreak = a.deskBreak;
-        if(deskBreak==null)
+        if (obj.deskBreak != null)
         {
+            ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
+            SubItemToken token = ProtoWriter.StartSubItem(obj.deskBreak, dest);
+            Write(obj.deskBreak, dest);
+            ProtoWriter.EndSubItem(token, dest);
         }
-        else
-        {
-            ProtoWriter.WriteFieldHeader(6, WireType.String, b);
-            SubItemToken token = ProtoWriter.StartSubItem(deskBreak, b);
-            Write(deskBreak, b);
-            ProtoWriter.EndSubItem(token, b);
-        }
-        ProtoWriter.AppendExtensionData(a, b);
+        ProtoWriter.AppendExtensionData(obj, dest);
     }
 
-    private static BattleAction Read(BattleAction instance, ProtoReader b)
+    private static BattleAction Read(BattleAction instance, ProtoReader source)
     {
-        int type;
-        while ((type = b.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            if (type != 1)
+            if (fieldNumber == 1)
             {
-            }
-            else
-            {
-                if((object)instance == null)
+                if (instance == null)
                 {
-                    BattleAction battleAction = new BattleAction();
-                    ProtoReader.NoteObject(battleAction, b);
-                    instance = battleAction;
+                    ProtoReader.NoteObject(instance = new BattleAction(), source);
                 }
-                int num = b.ReadInt32();
-                instance.curseat = num;
+                instance.curseat = source.ReadInt32();
                 continue;
             }
-            if (type !=2)
+            if (fieldNumber == 2)
             {
-            }
-            else
-            {
-                if((object)instance == null)
+                if (instance == null)
                 {
-                    BattleAction battleAction = new BattleAction();
-                    ProtoReader.NoteObject(battleAction, b);
-                    instance = battleAction;
+                    ProtoReader.NoteObject(instance = new BattleAction(), source);
                 }
                 // As with playerscore, a new list created here is not stored back on the instance;
                 // decoded CardInfo items survive only when cardinfo was already non-null.
@@ -429,252 +320,165 @@ public sealed partial class ProtobufSerializer : TypeModel
                 if(list == null)
                 list = new List<BattleAction.CardInfo>();
                 // Captures field 2 so a run of adjacent CardInfo entries is drained in one loop.
-                type = b.FieldNumber;
+                fieldNumber = source.FieldNumber;
                 do
                 {
-                    List<BattleAction.CardInfo> obj = list;
-                    SubItemToken token = ProtoReader.StartSubItem(b);
-                    BattleAction.CardInfo item = Read((BattleAction.CardInfo)null, b);
-                    ProtoReader.EndSubItem(token, b);
-                    obj.Add(item);
+                    SubItemToken token = ProtoReader.StartSubItem(source);
+                    BattleAction.CardInfo item = Read((BattleAction.CardInfo)null, source);
+                    ProtoReader.EndSubItem(token, source);
+                    list.Add(item);
                 }
-                while(b.TryReadFieldHeader(type));
+                while(source.TryReadFieldHeader(fieldNumber));
                 continue;
             }
-            if(type != 3)
+            if (fieldNumber == 3)
             {
-            }
-            else
-            {
-                if((object)instance == null)
+                if (instance == null)
                 {
-                    BattleAction battleAction = new BattleAction();
-                    ProtoReader.NoteObject(battleAction, b);
-                    instance = battleAction;
+                    ProtoReader.NoteObject(instance = new BattleAction(), source);
                 }
-                int num2 =b.ReadInt32();
-                instance.actionCard = num2;
+                instance.actionCard = source.ReadInt32();
                 continue;
             }
-            if (type != 4)
+            if (fieldNumber == 4)
             {
-            }
-            else
-            {
-                if((object)instance== null)
+                if (instance == null)
                 {
-                    BattleAction battleAction = new BattleAction();
-                    ProtoReader.NoteObject(battleAction, b);
-                    instance = battleAction;
+                    ProtoReader.NoteObject(instance = new BattleAction(), source);
                 }
-                int num3 = b.ReadInt32();
-                instance.type = num3;
+                instance.type = source.ReadInt32();
                 continue;
             }
-            if (type != 5)
+            if (fieldNumber == 5)
             {
-            }
-            else
-            {
-                if((object)instance == null)
+                if (instance == null)
                 {
-                    BattleAction battleAction = new BattleAction();
-                    ProtoReader.NoteObject(battleAction, b);
-                    instance = battleAction;
+                    ProtoReader.NoteObject(instance = new BattleAction(), source);
                 }
-                int num4 = b.ReadInt32();
-                instance.leftcount = num4;
+                instance.leftcount = source.ReadInt32();
                 continue;
             }
-            if (type != 6)
+            if (fieldNumber == 6)
             {
-            }
-            else
-            {
-                if((object)instance == null)
+                if (instance == null)
                 {
-                    BattleAction battleAction = new BattleAction();
-                    ProtoReader.NoteObject(battleAction, b);
-                    instance = battleAction;
+                    ProtoReader.NoteObject(instance = new BattleAction(), source);
                 }
                 // The existing desk-break object is passed in so its fields are merged into rather
                 // than replaced.
-                Proto.ZPDesk.DeskBreak deskBreak = instance.deskBreak;
-                var token = ProtoReader.StartSubItem(b);
-                Proto.ZPDesk.DeskBreak deskBreak2 = Read(deskBreak, b);
-                ProtoReader.EndSubItem(token, b);
-                Proto.ZPDesk.DeskBreak deskBreak3 = deskBreak2;
+                var token = ProtoReader.StartSubItem(source);
+                Proto.ZPDesk.DeskBreak deskBreak = Read(instance.deskBreak, source);
+                ProtoReader.EndSubItem(token, source);
                 // Assignment only happens for a non-null result, so a prior value is never cleared
                 // by this field.
-                if (deskBreak3 != null)
+                if (deskBreak != null)
                 {
-                    instance.deskBreak = deskBreak3;
+                    instance.deskBreak = deskBreak;
                 }
                 continue;
             }
-            if((object)instance == null)
+            if (instance == null)
             {
-                BattleAction battleAction = new BattleAction();
-                ProtoReader.NoteObject(battleAction, b);
-                instance = battleAction;
+                ProtoReader.NoteObject(instance = new BattleAction(), source);
             }
-            b.AppendExtensionData(instance);
+            source.AppendExtensionData(instance);
         }
-        if((object)instance == null)
+        if (instance == null)
         {
-            BattleAction battleAction = new BattleAction();
-            ProtoReader.NoteObject(battleAction, b);
-            instance = battleAction;
+            ProtoReader.NoteObject(instance = new BattleAction(), source);
         }
         return instance;
     }
 
-    private static void Write(BattleAction.CardInfo a, ProtoWriter b)
+    private static void Write(BattleAction.CardInfo obj, ProtoWriter dest)
     {
-        if((object)a.GetType() != typeof(BattleAction.CardInfo)) ThrowUnexpectedSubtype(typeof(BattleAction.CardInfo), a.GetType());
+        if(obj.GetType() != typeof(BattleAction.CardInfo)) ThrowUnexpectedSubtype(typeof(BattleAction.CardInfo), obj.GetType());
         // Each value gets its own field header, the unpacked encoding; the reader also accepts
         // packed form.
-        List<int> list = a.handCards;
         // repeated int32 handCards = 1;
-        if(list==null)
+        if (obj.handCards != null)
         {
-        }
-        else
-        {
-            using(List<int>.Enumerator enumerator = list.GetEnumerator())
+            foreach (int current in obj.handCards)
             {
-                while(enumerator.MoveNext())
-                {
-                    int current = enumerator.Current;
-                    ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-                    ProtoWriter.WriteInt32(current, b);
-                }
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+                ProtoWriter.WriteInt32(current, dest);
             }
         }
 
         // Seat 0 is the default and is not written, so seat 0 and no seat read back identically.
-        int num = a.seat;
         // optional int32 seat = 2 [default = 0];
 
-        if (num != 0)
+        if (obj.seat != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-            ProtoWriter.WriteInt32(num, b);
-        }
-        else
-        {
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(obj.seat, dest);
         }
         // Fields 3 to 7 each carry one variant's melds; any combination may be present, and each
         // null list emits nothing.
-        List<Proto.PHZGame.PHZFangZi> list2 = a.phzfangzi;
         ProtoBuf.SubItemToken token;
-        if (list2 == null)
+        if (obj.phzfangzi != null)
         {
-        }
-        else
-        {
-            using (List<Proto.PHZGame.PHZFangZi>.Enumerator enumerator2 = list2.GetEnumerator())
+            foreach (Proto.PHZGame.PHZFangZi current in obj.phzfangzi)
             {
-                while (enumerator2.MoveNext())
-                {
-                    Proto.PHZGame.PHZFangZi current2 = enumerator2.Current;
-                    ProtoWriter.WriteFieldHeader(3, WireType.String, b);
-                    token = ProtoWriter.StartSubItem(current2, b);
-                    Write(current2, b);
-                    ProtoWriter.EndSubItem(token, b);
-                }
+                ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+                token = ProtoWriter.StartSubItem(current, dest);
+                Write(current, dest);
+                ProtoWriter.EndSubItem(token, dest);
             }
         }
-        List<Proto.WHZGame.WHZFangZi> list3 = a.whzfangzi;
-        if(list3==null)
+        if (obj.whzfangzi != null)
         {
-        }
-        else
-        {
-            using(List<Proto.WHZGame.WHZFangZi>.Enumerator enumerator3 = list3.GetEnumerator())
+            foreach (Proto.WHZGame.WHZFangZi current in obj.whzfangzi)
             {
-                while(enumerator3.MoveNext())
-                {
-                    Proto.WHZGame.WHZFangZi current3 = enumerator3.Current;
-                    ProtoWriter.WriteFieldHeader(4, WireType.String, b);
-                    token = ProtoWriter.StartSubItem(current3, b);
-                    Write(current3, b);
-                    ProtoWriter.EndSubItem(token, b);
-                }
+                ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
+                token = ProtoWriter.StartSubItem(current, dest);
+                Write(current, dest);
+                ProtoWriter.EndSubItem(token, dest);
             }
         }
-        List<Proto.LHQGame.LHQFangZi> list4 = a.lhqfangzi;
-        if(list4==null)
+        if (obj.lhqfangzi != null)
         {
-        }
-        else
-        {
-            using(List<Proto.LHQGame.LHQFangZi>.Enumerator enumerator4 = list4.GetEnumerator())
+            foreach (Proto.LHQGame.LHQFangZi current in obj.lhqfangzi)
             {
-                while(enumerator4.MoveNext())
-                {
-                    Proto.LHQGame.LHQFangZi current4 = enumerator4.Current;
-                    ProtoWriter.WriteFieldHeader(5, WireType.String, b);
-                    token = ProtoWriter.StartSubItem(current4, b);
-                    Write(current4, b);
-                    ProtoWriter.EndSubItem(token, b);
-                }
+                ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
+                token = ProtoWriter.StartSubItem(current, dest);
+                Write(current, dest);
+                ProtoWriter.EndSubItem(token, dest);
             }
         }
-        List<Proto.ZZMJGame.ZZMJFangZi> list5 = a.zzmjfangzi;
-        if(list5==null)
+        if (obj.zzmjfangzi != null)
         {
-        }
-        else
-        {
-            using(List<Proto.ZZMJGame.ZZMJFangZi>.Enumerator enumerator5 = list5.GetEnumerator())
+            foreach (Proto.ZZMJGame.ZZMJFangZi current in obj.zzmjfangzi)
             {
-                while(enumerator5.MoveNext())
-                {
-                    Proto.ZZMJGame.ZZMJFangZi current5 = enumerator5.Current;
-                    ProtoWriter.WriteFieldHeader(6, WireType.String, b);
-                    token = ProtoWriter.StartSubItem(current5, b);
-                    Write(current5, b);
-                    ProtoWriter.EndSubItem(token, b);
-                }
+                ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
+                token = ProtoWriter.StartSubItem(current, dest);
+                Write(current, dest);
+                ProtoWriter.EndSubItem(token, dest);
             }
         }
-        List<Proto.CSMJGame.CSMJFangZi> list6 = a.csmjfangzi;
-        if(list6==null)
+        if (obj.csmjfangzi != null)
         {
-        }
-        else
-        {
-            using(List<Proto.CSMJGame.CSMJFangZi>.Enumerator enumerator6 = list6.GetEnumerator())
+            foreach (Proto.CSMJGame.CSMJFangZi current in obj.csmjfangzi)
             {
-                while(enumerator6.MoveNext())
-                {
-                    Proto.CSMJGame.CSMJFangZi current6 = enumerator6.Current;
-                    ProtoWriter.WriteFieldHeader(7, WireType.String, b);
-                    token = ProtoWriter.StartSubItem(current6, b);
-                    Write(current6, b);
-                    ProtoWriter.EndSubItem(token, b);
-                }
+                ProtoWriter.WriteFieldHeader(7, WireType.String, dest);
+                token = ProtoWriter.StartSubItem(current, dest);
+                Write(current, dest);
+                ProtoWriter.EndSubItem(token, dest);
             }
         }
-        ProtoWriter.AppendExtensionData(a, b);
+        ProtoWriter.AppendExtensionData(obj, dest);
     }
 
-    private static BattleAction.CardInfo Read(BattleAction.CardInfo instance, ProtoReader b)
+    private static BattleAction.CardInfo Read(BattleAction.CardInfo instance, ProtoReader source)
     {
-        int type;
-        while ((type = b.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            if (type != 1)
+            if (fieldNumber == 1)
             {
-            }
-            else
-            {
-                if ((object)instance == null)
+                if (instance == null)
                 {
-                    BattleAction.CardInfo cardInfo = new BattleAction.CardInfo();
-                    ProtoReader.NoteObject(cardInfo, b);
-                    instance = cardInfo;
+                    ProtoReader.NoteObject(instance = new BattleAction.CardInfo(), source);
                 }
                 // A fresh list made here is not assigned to instance.handCards, so decoded values
                 // are kept only when the instance already carried a list.
@@ -686,413 +490,307 @@ public sealed partial class ProtobufSerializer : TypeModel
                 // Repeated int32 may arrive either unpacked (one Variant field per value) or
                 // packed (one length-delimited block); both encodings must be accepted for the
                 // same field number.
-                if(b.WireType != WireType.String)
+                if(source.WireType != WireType.String)
                 {
-                    type = b.FieldNumber;
+                    fieldNumber = source.FieldNumber;
                     do
                     {
-                        list.Add(b.ReadInt32());
+                        list.Add(source.ReadInt32());
                     }
-                    while(b.TryReadFieldHeader(type));
+                    while(source.TryReadFieldHeader(fieldNumber));
                 }
                 else
                 {
-                    var token = ProtoReader.StartSubItem(b);
+                    var token = ProtoReader.StartSubItem(source);
                     // Inside a packed block the reader consumes varints until the sub-item length
                     // runs out, so an empty packed block adds nothing.
-                    while (ProtoReader.HasSubValue(WireType.Variant, b))
+                    while (ProtoReader.HasSubValue(WireType.Variant, source))
                     {
-                        list.Add(b.ReadInt32());
+                        list.Add(source.ReadInt32());
                     }
-                    ProtoReader.EndSubItem(token, b);
+                    ProtoReader.EndSubItem(token, source);
                 }
                 
                 continue;
             }
-            if (type !=2)
+            if (fieldNumber == 2)
             {
-            }
-            else
-            {
-                if ((object)instance == null)
+                if (instance == null)
                 {
-                    BattleAction.CardInfo cardInfo = new BattleAction.CardInfo();
-                    ProtoReader.NoteObject(cardInfo, b);
-                    instance = cardInfo;
+                    ProtoReader.NoteObject(instance = new BattleAction.CardInfo(), source);
                 }
-                int num = b.ReadInt32();
-                instance.seat = num;
+                instance.seat = source.ReadInt32();
                 continue;
             }
-            if (type != 3)
+            if (fieldNumber == 3)
             {
-            }
-            else
-            {
-                if ((object)instance == null)
+                if (instance == null)
                 {
-                    BattleAction.CardInfo cardInfo = new BattleAction.CardInfo();
-                    ProtoReader.NoteObject(cardInfo, b);
-                    instance = cardInfo;
+                    ProtoReader.NoteObject(instance = new BattleAction.CardInfo(), source);
                 }
                 // The same pattern applies to every FangZi list below: a newly created list is not
                 // written back to the instance.
-                List<Proto.PHZGame.PHZFangZi> list2 = instance.phzfangzi;
-                if(list2 == null)
-                list2 = new List<Proto.PHZGame.PHZFangZi>();
-                type = b.FieldNumber;
+                List<Proto.PHZGame.PHZFangZi> list = instance.phzfangzi;
+                if(list == null)
+                list = new List<Proto.PHZGame.PHZFangZi>();
+                fieldNumber = source.FieldNumber;
                 do
                 {
-                    List<Proto.PHZGame.PHZFangZi> obj = list2;
-                    SubItemToken token = ProtoReader.StartSubItem(b);
-                    Proto.PHZGame.PHZFangZi pHZFangZi = Read((Proto.PHZGame.PHZFangZi)null, b);
-                    ProtoReader.EndSubItem(token, b);
-                    obj.Add(pHZFangZi);
+                    SubItemToken token = ProtoReader.StartSubItem(source);
+                    Proto.PHZGame.PHZFangZi item = Read((Proto.PHZGame.PHZFangZi)null, source);
+                    ProtoReader.EndSubItem(token, source);
+                    list.Add(item);
                 }
-                while(b.TryReadFieldHeader(type));
+                while(source.TryReadFieldHeader(fieldNumber));
                 continue;
             }
-            if (type!=4)
+            if (fieldNumber == 4)
             {
-            }
-            else
-            {
-                if ((object)instance == null)
+                if (instance == null)
                 {
-                    BattleAction.CardInfo cardInfo = new BattleAction.CardInfo();
-                    ProtoReader.NoteObject(cardInfo, b);
-                    instance = cardInfo;
+                    ProtoReader.NoteObject(instance = new BattleAction.CardInfo(), source);
                 }
-                List<Proto.WHZGame.WHZFangZi> list3 = instance.whzfangzi;
-                if(list3 == null)
-                list3 = new List<Proto.WHZGame.WHZFangZi>();
-                type = b.FieldNumber;
+                List<Proto.WHZGame.WHZFangZi> list = instance.whzfangzi;
+                if(list == null)
+                list = new List<Proto.WHZGame.WHZFangZi>();
+                fieldNumber = source.FieldNumber;
                 do
                 {
-                    List<Proto.WHZGame.WHZFangZi> obj = list3;
-                    SubItemToken token = ProtoReader.StartSubItem(b);
-                    Proto.WHZGame.WHZFangZi wHZFangZi = Read((Proto.WHZGame.WHZFangZi)null, b);
-                    ProtoReader.EndSubItem(token, b);
-                    obj.Add(wHZFangZi);
+                    SubItemToken token = ProtoReader.StartSubItem(source);
+                    Proto.WHZGame.WHZFangZi item = Read((Proto.WHZGame.WHZFangZi)null, source);
+                    ProtoReader.EndSubItem(token, source);
+                    list.Add(item);
                 }
-                while(b.TryReadFieldHeader(type));
+                while(source.TryReadFieldHeader(fieldNumber));
                 continue;
             }
-            if (type != 5)
+            if (fieldNumber == 5)
             {
-            }
-            else
-            {
-                if ((object)instance == null)
+                if (instance == null)
                 {
-                    BattleAction.CardInfo cardInfo = new BattleAction.CardInfo();
-                    ProtoReader.NoteObject(cardInfo, b);
-                    instance = cardInfo;
+                    ProtoReader.NoteObject(instance = new BattleAction.CardInfo(), source);
                 }
-                List<Proto.LHQGame.LHQFangZi> list5 = instance.lhqfangzi;
-                if(list5 == null)
-                list5 = new List<Proto.LHQGame.LHQFangZi>();
-                type = b.FieldNumber;
+                List<Proto.LHQGame.LHQFangZi> list = instance.lhqfangzi;
+                if(list == null)
+                list = new List<Proto.LHQGame.LHQFangZi>();
+                fieldNumber = source.FieldNumber;
                 do
                 {
-                    List<Proto.LHQGame.LHQFangZi> obj = list5;
-                    SubItemToken token = ProtoReader.StartSubItem(b);
-                    Proto.LHQGame.LHQFangZi lHQFangZi = Read((Proto.LHQGame.LHQFangZi)null, b);
-                    ProtoReader.EndSubItem(token, b);
-                    obj.Add(lHQFangZi);
+                    SubItemToken token = ProtoReader.StartSubItem(source);
+                    Proto.LHQGame.LHQFangZi item = Read((Proto.LHQGame.LHQFangZi)null, source);
+                    ProtoReader.EndSubItem(token, source);
+                    list.Add(item);
                 }
-                while(b.TryReadFieldHeader(type));
+                while(source.TryReadFieldHeader(fieldNumber));
                 continue;
             }
-            if (type != 6)
+            if (fieldNumber == 6)
             {
-            }
-            else
-            {
-                if ((object)instance == null)
+                if (instance == null)
                 {
-                    BattleAction.CardInfo cardInfo = new BattleAction.CardInfo();
-                    ProtoReader.NoteObject(cardInfo, b);
-                    instance = cardInfo;
+                    ProtoReader.NoteObject(instance = new BattleAction.CardInfo(), source);
                 }
-                List<Proto.ZZMJGame.ZZMJFangZi> list6 = instance.zzmjfangzi;
-                if(list6 == null)
-                list6 = new List<Proto.ZZMJGame.ZZMJFangZi>();
-                type = b.FieldNumber;
+                List<Proto.ZZMJGame.ZZMJFangZi> list = instance.zzmjfangzi;
+                if(list == null)
+                list = new List<Proto.ZZMJGame.ZZMJFangZi>();
+                fieldNumber = source.FieldNumber;
                 do
                 {
-                    List<Proto.ZZMJGame.ZZMJFangZi> obj = list6;
-                    SubItemToken token = ProtoReader.StartSubItem(b);
-                    Proto.ZZMJGame.ZZMJFangZi zZMJFangZi = Read((Proto.ZZMJGame.ZZMJFangZi)null, b);
-                    ProtoReader.EndSubItem(token, b);
-                    obj.Add(zZMJFangZi);
+                    SubItemToken token = ProtoReader.StartSubItem(source);
+                    Proto.ZZMJGame.ZZMJFangZi item = Read((Proto.ZZMJGame.ZZMJFangZi)null, source);
+                    ProtoReader.EndSubItem(token, source);
+                    list.Add(item);
                 }
-                while(b.TryReadFieldHeader(type));
+                while(source.TryReadFieldHeader(fieldNumber));
                 continue;
             }
-            if (type != 7)
+            if (fieldNumber == 7)
             {
-            }
-            else
-            {
-                if ((object)instance == null)
+                if (instance == null)
                 {
-                    BattleAction.CardInfo cardInfo = new BattleAction.CardInfo();
-                    ProtoReader.NoteObject(cardInfo, b);
-                    instance = cardInfo;
+                    ProtoReader.NoteObject(instance = new BattleAction.CardInfo(), source);
                 }
-                List<Proto.CSMJGame.CSMJFangZi> list7 = instance.csmjfangzi;
-                if(list7 == null)
-                list7= new List<Proto.CSMJGame.CSMJFangZi>();
-                type = b.FieldNumber;
+                List<Proto.CSMJGame.CSMJFangZi> list = instance.csmjfangzi;
+                if(list == null)
+                list = new List<Proto.CSMJGame.CSMJFangZi>();
+                fieldNumber = source.FieldNumber;
                 do
                 {
-                    List<Proto.CSMJGame.CSMJFangZi> obj = list7;
-                    SubItemToken token = ProtoReader.StartSubItem(b);
-                    Proto.CSMJGame.CSMJFangZi cSMJFangZi = Read((Proto.CSMJGame.CSMJFangZi)null, b);
-                    ProtoReader.EndSubItem(token, b);
-                    obj.Add(cSMJFangZi);
+                    SubItemToken token = ProtoReader.StartSubItem(source);
+                    Proto.CSMJGame.CSMJFangZi item = Read((Proto.CSMJGame.CSMJFangZi)null, source);
+                    ProtoReader.EndSubItem(token, source);
+                    list.Add(item);
                 }
-                while(b.TryReadFieldHeader(type));
+                while(source.TryReadFieldHeader(fieldNumber));
                 continue;
             }
-            if((object)instance == null)
+            if (instance == null)
             {
-                BattleAction.CardInfo cardInfo = new BattleAction.CardInfo();
-                ProtoReader.NoteObject(cardInfo, b);
-                instance = cardInfo;
+                ProtoReader.NoteObject(instance = new BattleAction.CardInfo(), source);
             }
-            b.AppendExtensionData(instance);
+            source.AppendExtensionData(instance);
         }
-        if((object)instance == null)
+        if (instance == null)
         {
-            BattleAction.CardInfo cardInfo = new BattleAction.CardInfo();
-            ProtoReader.NoteObject(cardInfo, b);
-            instance = cardInfo;
+            ProtoReader.NoteObject(instance = new BattleAction.CardInfo(), source);
         }
         return instance;
     }
 
-    private static void Write(BattleResult a, ProtoWriter b)
+    private static void Write(BattleResult obj, ProtoWriter dest)
     {
-        if((object)a.GetType() != typeof(BattleResult)) ThrowUnexpectedSubtype(typeof(BattleResult), a.GetType());
-        Proto.PHZGame.PHZResult phzResult = a.phzResult;
+        if(obj.GetType() != typeof(BattleResult)) ThrowUnexpectedSubtype(typeof(BattleResult), obj.GetType());
         // One token variable is reused for each nested result; each StartSubItem is closed before
         // the next starts, so reuse is sound.
         var token = default(ProtoBuf.SubItemToken);
-        if (phzResult == null)
+        if (obj.phzResult != null)
         {
+            ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+            token = ProtoWriter.StartSubItem(obj.phzResult, dest);
+            Write(obj.phzResult, dest);
+            ProtoWriter.EndSubItem(token, dest);
         }
-        else
+        if (obj.whzResult != null)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.String, b);
-            token = ProtoWriter.StartSubItem(phzResult, b);
-            Write(phzResult, b);
-            ProtoWriter.EndSubItem(token, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+            token = ProtoWriter.StartSubItem(obj.whzResult, dest);
+            Write(obj.whzResult, dest);
+            ProtoWriter.EndSubItem(token, dest);
         }
-        Proto.WHZGame.WHZResult whzResult = a.whzResult;
-        if (whzResult == null)
+        if (obj.lhqResult != null)
         {
+            ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+            token = ProtoWriter.StartSubItem(obj.lhqResult, dest);
+            Write(obj.lhqResult, dest);
+            ProtoWriter.EndSubItem(token, dest);
         }
-        else
-        {
-            ProtoWriter.WriteFieldHeader(2, WireType.String, b);
-            token = ProtoWriter.StartSubItem(whzResult, b);
-            Write(whzResult, b);
-            ProtoWriter.EndSubItem(token, b);
-        }
-        Proto.LHQGame.LHQResult lhqResult = a.lhqResult;
-        if (lhqResult == null)
-        {
-        }
-        else
-        {
-            ProtoWriter.WriteFieldHeader(3, WireType.String, b);
-            token = ProtoWriter.StartSubItem(lhqResult, b);
-            Write(lhqResult, b);
-            ProtoWriter.EndSubItem(token, b);
-        }
-        Proto.ZZMJGame.ZZMJResult zzmjResult = a.zzmjResult;
-        if (zzmjResult == null)
-        {
-        }
-        else
+        if (obj.zzmjResult != null)
         {
             // Result fields use 1, 2, 3, then 11 and 12 for the mahjong variants, matching the
             // gameType wire numbers; Read must use the same numbers.
-            ProtoWriter.WriteFieldHeader(11, WireType.String, b);
-            token = ProtoWriter.StartSubItem(zzmjResult, b);
-            Write(zzmjResult, b);
-            ProtoWriter.EndSubItem(token, b);
+            ProtoWriter.WriteFieldHeader(11, WireType.String, dest);
+            token = ProtoWriter.StartSubItem(obj.zzmjResult, dest);
+            Write(obj.zzmjResult, dest);
+            ProtoWriter.EndSubItem(token, dest);
         }
-        Proto.CSMJGame.CSMJResult csmjResult = a.csmjResult;
-        if (csmjResult == null)
+        if (obj.csmjResult != null)
         {
+            ProtoWriter.WriteFieldHeader(12, WireType.String, dest);
+            token = ProtoWriter.StartSubItem(obj.csmjResult, dest);
+            Write(obj.csmjResult, dest);
+            ProtoWriter.EndSubItem(token, dest);
         }
-        else
-        {
-            ProtoWriter.WriteFieldHeader(12, WireType.String, b);
-            token = ProtoWriter.StartSubItem(csmjResult, b);
-            Write(csmjResult, b);
-            ProtoWriter.EndSubItem(token, b);
-        }
-        ProtoWriter.AppendExtensionData(a, b);
+        ProtoWriter.AppendExtensionData(obj, dest);
     }
 
-    private static BattleResult Read(BattleResult instance, ProtoReader b)
+    private static BattleResult Read(BattleResult instance, ProtoReader source)
     {
-        int type;
-        while ((type = b.ReadFieldHeader()) > 0)
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            if (type != 1)
+            if (fieldNumber == 1)
             {
-            }
-            else
-            {
-                if ((object)instance == null)
+                if (instance == null)
                 {
-                    BattleResult battleResult = new BattleResult();
-                    ProtoReader.NoteObject(battleResult, b);
-                    instance = battleResult;
+                    ProtoReader.NoteObject(instance = new BattleResult(), source);
                 }
                 // Existing results are passed in and merged into, so a repeated field 1 combines
                 // both parts into one object.
-                Proto.PHZGame.PHZResult pHZResult = instance.phzResult;
-                var token = ProtoReader.StartSubItem(b);
-                Proto.PHZGame.PHZResult pHZResult2 = Read(pHZResult, b);
-                ProtoReader.EndSubItem(token, b);
-                Proto.PHZGame.PHZResult pHZResult3 = pHZResult2;
-                if (pHZResult3 != null)
+                var token = ProtoReader.StartSubItem(source);
+                Proto.PHZGame.PHZResult result = Read(instance.phzResult, source);
+                ProtoReader.EndSubItem(token, source);
+                if (result != null)
                 {
-                    instance.phzResult = pHZResult3;
+                    instance.phzResult = result;
                 }
                 continue;
             }
-            if (type != 2)
+            if (fieldNumber == 2)
             {
-            }
-            else
-            {
-                if ((object)instance == null)
+                if (instance == null)
                 {
-                    BattleResult battleResult = new BattleResult();
-                    ProtoReader.NoteObject(battleResult, b);
-                    instance = battleResult;
+                    ProtoReader.NoteObject(instance = new BattleResult(), source);
                 }
-                Proto.WHZGame.WHZResult wHZResult = instance.whzResult;
-                var token = ProtoReader.StartSubItem(b);
-                Proto.WHZGame.WHZResult wHZResult2 = Read(wHZResult, b);
-                ProtoReader.EndSubItem(token, b);
-                Proto.WHZGame.WHZResult wHZResult3 = wHZResult2;
-                if (wHZResult3 != null)
+                var token = ProtoReader.StartSubItem(source);
+                Proto.WHZGame.WHZResult result = Read(instance.whzResult, source);
+                ProtoReader.EndSubItem(token, source);
+                if (result != null)
                 {
-                    instance.whzResult = wHZResult3;
+                    instance.whzResult = result;
                 }
                 continue;
             }
-            if (type != 3)
+            if (fieldNumber == 3)
             {
-            }
-            else
-            {
-                if ((object)instance == null)
+                if (instance == null)
                 {
-                    BattleResult battleResult = new BattleResult();
-                    ProtoReader.NoteObject(battleResult, b);
-                    instance = battleResult;
+                    ProtoReader.NoteObject(instance = new BattleResult(), source);
                 }
-                Proto.LHQGame.LHQResult lHQResult = instance.lhqResult;
-                var token = ProtoReader.StartSubItem(b);
-                Proto.LHQGame.LHQResult lHQResult2 = Read(lHQResult, b);
-                ProtoReader.EndSubItem(token, b);
-                Proto.LHQGame.LHQResult lHQResult3 = lHQResult2;
-                if (lHQResult3 != null)
+                var token = ProtoReader.StartSubItem(source);
+                Proto.LHQGame.LHQResult result = Read(instance.lhqResult, source);
+                ProtoReader.EndSubItem(token, source);
+                if (result != null)
                 {
-                    instance.lhqResult = lHQResult3;
+                    instance.lhqResult = result;
                 }
                 continue;
             }
-            if (type !=11)
+            if (fieldNumber == 11)
             {
-            }
-            else
-            {
-                if ((object)instance == null)
+                if (instance == null)
                 {
-                    BattleResult battleResult = new BattleResult();
-                    ProtoReader.NoteObject(battleResult, b);
-                    instance = battleResult;
+                    ProtoReader.NoteObject(instance = new BattleResult(), source);
                 }
-                Proto.ZZMJGame.ZZMJResult zZMJResult = instance.zzmjResult;
-                var token = ProtoReader.StartSubItem(b);
-                Proto.ZZMJGame.ZZMJResult zZMJResult2 = Read(zZMJResult, b);
-                ProtoReader.EndSubItem(token, b);
-                Proto.ZZMJGame.ZZMJResult zZMJResult3 = zZMJResult2;
-                if (zZMJResult3 != null)
+                var token = ProtoReader.StartSubItem(source);
+                Proto.ZZMJGame.ZZMJResult result = Read(instance.zzmjResult, source);
+                ProtoReader.EndSubItem(token, source);
+                if (result != null)
                 {
-                    instance.zzmjResult = zZMJResult3;
+                    instance.zzmjResult = result;
                 }
                 continue;
             }
-            if (type != 12)
+            if (fieldNumber == 12)
             {
-            }
-            else
-            {
-                if ((object)instance == null)
+                if (instance == null)
                 {
-                    BattleResult battleResult = new BattleResult();
-                    ProtoReader.NoteObject(battleResult, b);
-                    instance = battleResult;
+                    ProtoReader.NoteObject(instance = new BattleResult(), source);
                 }
-                Proto.CSMJGame.CSMJResult cSMJResult = instance.csmjResult;
-                var token = ProtoReader.StartSubItem(b);
-                Proto.CSMJGame.CSMJResult cSMJResult2 = Read(cSMJResult, b);
-                ProtoReader.EndSubItem(token, b);
-                Proto.CSMJGame.CSMJResult cSMJResult3 = cSMJResult2;
-                if (cSMJResult3 != null)
+                var token = ProtoReader.StartSubItem(source);
+                Proto.CSMJGame.CSMJResult result = Read(instance.csmjResult, source);
+                ProtoReader.EndSubItem(token, source);
+                if (result != null)
                 {
-                    instance.csmjResult = cSMJResult3;
+                    instance.csmjResult = result;
                 }
                 continue;
             }
-            if((object)instance == null)
+            if (instance == null)
             {
-                BattleResult battleResult = new BattleResult();
-                ProtoReader.NoteObject(battleResult, b);
-                instance = battleResult;
+                ProtoReader.NoteObject(instance = new BattleResult(), source);
             }
-            b.AppendExtensionData(instance);
+            source.AppendExtensionData(instance);
         }
-        if((object)instance == null)
+        if (instance == null)
         {
-            BattleResult battleResult = new BattleResult();
-            ProtoReader.NoteObject(battleResult, b);
-            instance = battleResult;
+            ProtoReader.NoteObject(instance = new BattleResult(), source);
         }
         return instance;
     }
 
-    private static void Write(C2SBattleDetail a, ProtoWriter b)
+    private static void Write(C2SBattleDetail obj, ProtoWriter dest)
     {
-        if((object)a.GetType()!= typeof(C2SBattleDetail)) ThrowUnexpectedSubtype(typeof(C2SBattleDetail), a.GetType());
+        if(obj.GetType()!= typeof(C2SBattleDetail)) ThrowUnexpectedSubtype(typeof(C2SBattleDetail), obj.GetType());
         
         // An id that is null or empty is not sent, so the request then carries no id field at all.
-        string str = a.id;
         // optional string id = 1 [default = ""];
 
-        if (str == null)
+        if (!string.IsNullOrEmpty(obj.id))
         {
+            ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+            ProtoWriter.WriteString(obj.id, dest);
         }
-        else if(str!= "")
-        {
-            ProtoWriter.WriteFieldHeader(1, WireType.String, b);
-            ProtoWriter.WriteString(str, b);
-        }
-        else
-        {
-        }
-        ProtoWriter.AppendExtensionData(a, b);
+        ProtoWriter.AppendExtensionData(obj, dest);
     }
     #endregion
 }
