@@ -121,7 +121,7 @@
             // gameType 0 is treated as the default and produces no field. A receiver then reads
             // the missing field back as 0.
             switch (val0) {
-                case (global::Proto.gameType)0:
+                case global::Proto.gameType.PHZ:
                     break;
                 default:
                     ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
@@ -185,7 +185,7 @@
             val3 = obj.phzOption;
             // Each option is length-prefixed as a nested message. StartSubItem and EndSubItem must
             // stay paired around the nested Write so that the length is filled in correctly.
-            if ((val3 != null)) {
+            if (val3 != null) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, dest);
                 // Passing the option object to StartSubItem lets the writer track nesting for this
                 // instance.
@@ -195,7 +195,7 @@
             }
             Proto.WHZOption val4;
             val4 = obj.whzOption;
-            if ((val4 != null)) {
+            if (val4 != null) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, dest);
                 ProtoBuf.SubItemToken token1 = ProtoBuf.ProtoWriter.StartSubItem(val4, dest);
                 Write(val4, dest);
@@ -203,7 +203,7 @@
             }
             Proto.LHQOption val5;
             val5 = obj.lhqOption;
-            if ((val5 != null)) {
+            if (val5 != null) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, dest);
                 ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoWriter.StartSubItem(val5, dest);
                 Write(val5, dest);
@@ -211,7 +211,7 @@
             }
             Proto.ZZMJOption val6;
             val6 = obj.zzmjOption;
-            if ((val6 != null)) {
+            if (val6 != null) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.String, dest);
                 ProtoBuf.SubItemToken token3 = ProtoBuf.ProtoWriter.StartSubItem(val6, dest);
                 Write(val6, dest);
@@ -219,7 +219,7 @@
             }
             Proto.CSMJOption val7;
             val7 = obj.csmjOption;
-            if ((val7 != null)) {
+            if (val7 != null) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.String, dest);
                 ProtoBuf.SubItemToken token4 = ProtoBuf.ProtoWriter.StartSubItem(val7, dest);
                 Write(val7, dest);
@@ -311,7 +311,7 @@
                         ProtoBuf.ProtoReader.EndSubItem(token0, source);
                         // Read always returns an instance, so this check never skips the
                         // assignment. phzOption is set even when the sub-message is empty.
-                        if ((object)val4 != null) {
+                        if (val4 != null) {
                             value.phzOption = val4;
                         }
                         break;
@@ -325,7 +325,7 @@
                         ProtoBuf.SubItemToken token1 = ProtoBuf.ProtoReader.StartSubItem(source);
                         global::Proto.WHZOption val6 = Read(val5, source);
                         ProtoBuf.ProtoReader.EndSubItem(token1, source);
-                        if ((object)val6 != null) {
+                        if (val6 != null) {
                             value.whzOption = val6;
                         }
                         break;
@@ -339,7 +339,7 @@
                         ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoReader.StartSubItem(source);
                         global::Proto.LHQOption val8 = Read(val7, source);
                         ProtoBuf.ProtoReader.EndSubItem(token2, source);
-                        if ((object)val8 != null) {
+                        if (val8 != null) {
                             value.lhqOption = val8;
                         }
                         break;
@@ -353,7 +353,7 @@
                         ProtoBuf.SubItemToken token3 = ProtoBuf.ProtoReader.StartSubItem(source);
                         global::Proto.ZZMJOption val10 = Read(val9, source);
                         ProtoBuf.ProtoReader.EndSubItem(token3, source);
-                        if ((object)val10 != null) {
+                        if (val10 != null) {
                             value.zzmjOption = val10;
                         }
                         break;
@@ -367,7 +367,7 @@
                         ProtoBuf.SubItemToken token4 = ProtoBuf.ProtoReader.StartSubItem(source);
                         global::Proto.CSMJOption val12 = Read(val11, source);
                         ProtoBuf.ProtoReader.EndSubItem(token4, source);
-                        if ((object)val12 != null) {
+                        if (val12 != null) {
                             value.csmjOption = val12;
                         }
                         break;
@@ -399,7 +399,7 @@
             val0 = obj.gameType;
             switch (val0) {
                 // As with the hall message, gameType 0 is omitted entirely.
-                case (global::Proto.gameType)0:
+                case global::Proto.gameType.PHZ:
                     break;
                 default:
                     ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
@@ -456,7 +456,7 @@
             }
             Proto.PHZOption val3;
             val3 = obj.phzOption;
-            if ((val3 != null)) {
+            if (val3 != null) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, dest);
                 ProtoBuf.SubItemToken token0 = ProtoBuf.ProtoWriter.StartSubItem(val3, dest);
                 Write(val3, dest);
@@ -464,7 +464,7 @@
             }
             Proto.WHZOption val4;
             val4 = obj.whzOption;
-            if ((val4 != null)) {
+            if (val4 != null) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, dest);
                 ProtoBuf.SubItemToken token1 = ProtoBuf.ProtoWriter.StartSubItem(val4, dest);
                 Write(val4, dest);
@@ -472,7 +472,7 @@
             }
             Proto.LHQOption val5;
             val5 = obj.lhqOption;
-            if ((val5 != null)) {
+            if (val5 != null) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, dest);
                 ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoWriter.StartSubItem(val5, dest);
                 Write(val5, dest);
@@ -480,7 +480,7 @@
             }
             Proto.ZZMJOption val6;
             val6 = obj.zzmjOption;
-            if ((val6 != null)) {
+            if (val6 != null) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.String, dest);
                 ProtoBuf.SubItemToken token3 = ProtoBuf.ProtoWriter.StartSubItem(val6, dest);
                 Write(val6, dest);
@@ -488,7 +488,7 @@
             }
             Proto.CSMJOption val7;
             val7 = obj.csmjOption;
-            if ((val7 != null)) {
+            if (val7 != null) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.String, dest);
                 ProtoBuf.SubItemToken token4 = ProtoBuf.ProtoWriter.StartSubItem(val7, dest);
                 Write(val7, dest);
@@ -570,7 +570,7 @@
                         ProtoBuf.SubItemToken token0 = ProtoBuf.ProtoReader.StartSubItem(source);
                         global::Proto.PHZOption val4 = Read(val3, source);
                         ProtoBuf.ProtoReader.EndSubItem(token0, source);
-                        if ((object)val4 != null) {
+                        if (val4 != null) {
                             value.phzOption = val4;
                         }
                         break;
@@ -584,7 +584,7 @@
                         ProtoBuf.SubItemToken token1 = ProtoBuf.ProtoReader.StartSubItem(source);
                         global::Proto.WHZOption val6 = Read(val5, source);
                         ProtoBuf.ProtoReader.EndSubItem(token1, source);
-                        if ((object)val6 != null) {
+                        if (val6 != null) {
                             value.whzOption = val6;
                         }
                         break;
@@ -598,7 +598,7 @@
                         ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoReader.StartSubItem(source);
                         global::Proto.LHQOption val8 = Read(val7, source);
                         ProtoBuf.ProtoReader.EndSubItem(token2, source);
-                        if ((object)val8 != null) {
+                        if (val8 != null) {
                             value.lhqOption = val8;
                         }
                         break;
@@ -612,7 +612,7 @@
                         ProtoBuf.SubItemToken token3 = ProtoBuf.ProtoReader.StartSubItem(source);
                         global::Proto.ZZMJOption val10 = Read(val9, source);
                         ProtoBuf.ProtoReader.EndSubItem(token3, source);
-                        if ((object)val10 != null) {
+                        if (val10 != null) {
                             value.zzmjOption = val10;
                         }
                         break;
@@ -626,7 +626,7 @@
                         ProtoBuf.SubItemToken token4 = ProtoBuf.ProtoReader.StartSubItem(source);
                         global::Proto.CSMJOption val12 = Read(val11, source);
                         ProtoBuf.ProtoReader.EndSubItem(token4, source);
-                        if ((object)val12 != null) {
+                        if (val12 != null) {
                             value.csmjOption = val12;
                         }
                         break;
@@ -721,7 +721,7 @@
             switch (val1) {
                 // The enum member with value 0 is never written. Only the four listed non-zero
                 // members pass the inner switch, and any other value throws.
-                case (global::Proto.eInterActionType)0:
+                case global::Proto.eInterActionType.eInterActionType_None:
                     break;
                 default:
                     ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
