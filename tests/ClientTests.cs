@@ -90,7 +90,7 @@ public partial class ClientTests
     {
         GameApplication.Instance.debug = model;
         ControllerManager.NetConnectNum = 0;
-        ViewManager.ChangeView(ViewName.View1);
+        ViewManager.ChangeView(ViewName.LoginView);
     }
 
     [Fact]

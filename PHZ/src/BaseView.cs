@@ -4,11 +4,11 @@ using UnityEngine;
 
 namespace PHZ
 {
-    public enum ViewName { View1, View2, View3, MainLobbyView = View2, GameMainView = View3 }
+    public enum ViewName { LoginView, MainLobbyView, GameMainView }
 
     public static class ViewManager
     {
-        public const ViewName LobbyView = ViewName.View2, MainView = ViewName.View3;
+        public const ViewName LobbyView = ViewName.MainLobbyView, MainView = ViewName.GameMainView;
         private static BaseView _current;
         private static ViewName _currentName;
 
@@ -17,7 +17,7 @@ namespace PHZ
             _current?.Destroy();
             _current = null;
             _currentName = name;
-            return _current = name == ViewName.View1 ? new LoginView() : name == LobbyView ? new PHZ.LobbyView() : new PHZ.MainView();
+            return _current = name == ViewName.LoginView ? new LoginView() : name == LobbyView ? new PHZ.LobbyView() : new PHZ.MainView();
         }
 
         public static T GetView<T>(ViewType type) where T : BaseView => type == _currentName ? _current as T : null;

@@ -299,11 +299,11 @@ namespace PHZ
                                 null,
                                 MsgWindow.MsgMode.OnlyOk);
                             msgWindow.Show();
-                            ViewManager.ChangeView(ViewName.View2);
+                            ViewManager.ChangeView(ViewName.MainLobbyView);
                         }
                         else
                         {
-                            ViewManager.ChangeView(ViewName.View3);
+                            ViewManager.ChangeView(ViewName.GameMainView);
                         }
                     });
                 }

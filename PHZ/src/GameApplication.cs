@@ -39,7 +39,7 @@ namespace PHZ
         private void Start()
         {
             UIPackage.AddPackage("UI/Common");
-            ViewManager.ChangeView(ViewName.View1);
+            ViewManager.ChangeView(ViewName.LoginView);
         }
 
         private void Update()
