@@ -52,7 +52,7 @@ namespace PHZ
 			}
 			// The head image loads again only when the user is a different object, compared by
 			// reference.
-			if ((object) _user != (object) user) {
+			if (_user != user) {
 				_user = user;
 				HeadLoad.LoadHead(user.HeadUrl,
 					(Texture tex) => {

@@ -40,7 +40,7 @@ namespace PHZ
 			// Both room panels are built once and reused. Success switches to MainView.
 			_createRoomView = new CreateRoomView ();
 			_createRoomView.onCeateRoom.Add (() => {
-				MainView v=(MainView)ViewManager.ChangeView (ViewManager.MainView);
+				ViewManager.ChangeView (ViewManager.MainView);
 			});
 			_joinRoomView = new JoinRoomView ();
 			_joinRoomView.onJoinRoom.Add ((context) => {

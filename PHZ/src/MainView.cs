@@ -1406,7 +1406,7 @@ namespace PHZ {
 			int thisx = 40;
 			// Drop column from x: columns start at 40 and are 86 wide, +43 rounds to the nearest,
 			// e.g. x 200 gives column 2.
-			int col0 = Mathf.FloorToInt((float)(_agent.x - thisx + 43) / 86);
+			int col0 = Mathf.FloorToInt((_agent.x - thisx + 43) / 86);
             col0 = Mathf.Max(0, col0);
             int[] t_col = new int[9];
 			col0 = Mathf.Min(8, col0);

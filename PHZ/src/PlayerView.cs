@@ -201,7 +201,7 @@ namespace PHZ
             //不同方子
             List<FZWord> _list = p.FangziList;
 
-            var area = (string)(string)mask_data["area_cp"];
+            var area = (string)mask_data["area_cp"];
             for (int i = 0; i < _list.Count; i++)
             {
                 FZWord fz = _list[i];
@@ -348,7 +348,7 @@ namespace PHZ
             group.xy = newms;
 
             int tx = index * 37;
-            var area = (string)(string)mask_data["area_cp"];
+            var area = (string)mask_data["area_cp"];
             if (area == "right_left")
             {
                 tx = (int)_area_cp.width - 37 - index * 37;
