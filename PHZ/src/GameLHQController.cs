@@ -442,8 +442,7 @@ namespace PHZ
 
         protected override RoomResult GetRoomResult(EventZPResult evt_result)
         {
-            LHQResult pr = evt_result.lhqResult;
-            return GetPHZRoomResult(pr);
+            return GetPHZRoomResult(evt_result.lhqResult);
         }
 
         /// <summary>

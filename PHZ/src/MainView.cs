@@ -584,8 +584,7 @@ namespace PHZ {
 
 			GButton btn_sp = _chipeng_tip.GetChild("btn_sp").asButton;
 			GImage n1 = btn_sp.GetChild("n1").asImage;
-			GImage n2 = UIPackage.CreateObject("Game", "fztip_"+txtStr+"guo").asImage;
-			n1.texture = n2.texture;
+			n1.texture = UIPackage.CreateObject("Game", "fztip_"+txtStr+"guo").asImage.texture;
 
 			for(int i = 0; i < tip.TipList.Count; i++) {
 				FZTip.TipData data = tip.TipList[i];

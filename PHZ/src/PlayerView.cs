@@ -343,9 +343,7 @@ namespace PHZ
                 group.AddChildAt(card, 0);
             }
 
-            var newms = msk - _area_cp.xy;
-
-            group.xy = newms;
+            group.xy = msk - _area_cp.xy;
 
             int tx = index * 37;
             var area = (string)mask_data["area_cp"];
