@@ -89,7 +89,7 @@ namespace PHZ
                         (ControllerManager.GType == GameType.WanHuZi 
                         && hudata.whzHuType != null
                         && hudata.whzHuType.Contains(Proto.WHZGame.eWHZHuType.Huangzhuang))
-                        || (ControllerManager.GType == GameType.LiuHuZi && hudata.Type == 9);
+                        || (ControllerManager.GType == GameType.LiuHuZi && hudata.Type == (int)Proto.LHQGame.eLHQHuType.Huangzhuang);
                     // Only the winner's row gets the hu description and the winning card passed to
                     // FillData.
                     if (player.Seat == hudata.Seat)
@@ -292,7 +292,7 @@ namespace PHZ
                         {
                             return;
                         }
-                        if (response.ReturnCode != 0)
+                        if (response.ReturnCode != (int)ErrorCode.Success)
                         {
                             MsgWindow msgWindow = new MsgWindow(
                                 response.DebugMessage,

@@ -970,7 +970,7 @@ namespace PHZ {
 		/// </summary>
 		void OutCard(int card) {
 			_gamectr.SendOutCard(card, (response) =>{
-				if(response.ReturnCode == 0) {
+				if(response.ReturnCode == (int)ErrorCode.Success) {
 					_notMove = false;
 					bool bo = false;
 					for (int i = 0; i < _carViewList.Count; i++){
@@ -1348,7 +1348,7 @@ namespace PHZ {
 			StartCoroutine(RunHuCard());
 			string txtStr = btnString[(int)GameApplication.Instance.gameType];
 			// 4 is the hu animation number; 7 marks the discarding seat, only in PenHuZi.
-			StartCoroutine(__RunFZAni(_view, "ani_" + txtStr + 4));
+			StartCoroutine(__RunFZAni(_view, "ani_" + txtStr + (int)FangziType.Hu));
 
 			if(hud.DianPaoSeat > 0 && GameApplication.Instance.gameType == GameType.PenHuZi) {
 				PlayerView _view0 = _player_info[GetPos(hud.DianPaoSeat)];

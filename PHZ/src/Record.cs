@@ -7,7 +7,7 @@ namespace PHZ
 {
     public static class Record
     {
-        private const int Frequency = 8000;
+        public const int Frequency = 8000;
         private static readonly List<string> _downloaded = new List<string>();
 
         private static string Store => Path.Combine(Application.persistentDataPath, "voice");

@@ -13,7 +13,7 @@ namespace PHZ
         {
             button.onTouchBegin.Add(() =>
             {
-                _clip = Microphone.Start(null, false, MaxSeconds, 8000);
+                _clip = Microphone.Start(null, false, MaxSeconds, Record.Frequency);
                 _time = 0;
             });
             button.onTouchEnd.Add(Stop);
